@@ -1,0 +1,722 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Text;
+using System.IO;
+using System.Security.Cryptography;
+
+
+namespace GenRequest
+{
+    class TPkcs10
+    {
+        public byte[] PrivateKey, PublicKey, Requerimient, Compendio;
+        RSACryptoServiceProvider RSA;
+
+        public string XmlPrivateKey = "";
+        /// <summary>
+        /// Create NULL object
+        /// </summary>
+        public TPkcs10()
+        {
+            
+        }
+        /// <summary>
+        /// Creates public and private key and generate requeriment, of OidData contained info o Subjet, of challenePassword contained info chanllengePassword
+        /// </summary>
+        /// <param name="sizeKey">Example: 1024 is 1024 bits</param>
+        /// <param name="oidData">Contained OIDs parameters</param>
+        /// <param name="challengePassword">Clave de revocacion</param>
+        /// <param name="secretWord">Clave para cifrar la llave privada</param>
+        /// <param name="kindSign">1 = MD5, 2 = SHA1, 3 = SHA256</param>
+        public TPkcs10(int sizeKey, OidData[] oidData, byte[] challengePassword, string secretWord, byte kindSign)
+        {
+            RSA = new RSACryptoServiceProvider(sizeKey);
+            RSAParameters RSAParams = RSA.ExportParameters(true);
+
+            PublicKey = GetPublicKey(RSAParams.Modulus, RSAParams.Exponent);
+            PrivateKey = GetPrivateKey(RSAParams, Encoding.ASCII.GetBytes(secretWord));
+            XmlPrivateKey = RSA.ToXmlString(true);
+            
+            byte[] b1 = EncodeOids(oidData);
+            byte[] b2 = EncodeChallengePassword(challengePassword);
+
+            Compendio = CreateCompendio(b1, PublicKey, b2);
+
+            byte[] b4 = SignData(kindSign, Compendio);
+            Requerimient = CreateRequeriment(kindSign, Compendio, b4);
+        }
+        /// <summary>
+        /// Loads requirement and regenerates, with oids contained info of Subject
+        /// </summary>
+        /// <param name="requeriment">Request internal structure</param>
+        /// <param name="oidData">Oids parameters</param>
+        /// <param name="strChallengePassword">Revocation key</param>
+        public TPkcs10(byte[] requeriment, OidData[] oidData, string strChallengePassword)
+        {
+            TDer der = new TDer();
+            requeriment = der.DecodeItem(requeriment);
+            Requerimient = EncodeOids(oidData);
+            Requerimient = der.EncodeUnionBlocks(0x30, Requerimient, EncodeChallengePassword(Encoding.ASCII.GetBytes(strChallengePassword)));
+            Requerimient = der.EncodeItem(0x04, 0x00, Requerimient);
+            Requerimient = der.EncodeUnionBlocks(0x30, requeriment, Requerimient);
+        }
+        /// <summary>
+        /// Loads requirement and regenerates, with subject info of pre-encoding of subject info
+        /// </summary>
+        /// <param name="requeriment">Request in structure interior</param>
+        /// <param name="subjet">Pre-encoding of Subject info </param>
+        /// <param name="strChallengePassword">Revocation key</param>
+        public TPkcs10(byte[] requeriment, byte[] subjet, string strChallengePassword)
+        {
+            TDer der = new TDer();
+            requeriment = der.DecodeItem(requeriment);
+            Requerimient = der.EncodeUnionBlocks(0x30, subjet, 
+                EncodeChallengePassword(Encoding.ASCII.GetBytes(strChallengePassword)));
+            Requerimient = der.EncodeItem(0x04, 0x00, Requerimient);
+            Requerimient = der.EncodeUnionBlocks(0x30, requeriment, Requerimient);
+        }
+
+        /// <summary>
+        /// Generates requeriment, of subject contained ready info
+        /// </summary>
+        /// <param name="sizeKey">Example: 1024 is 1024 bits</param>
+        /// <param name="subject">Prepared from ready bytes to use in underlying structure of requirement</param>
+        /// <param name="challengePassword">revocation kind</param>
+        /// <param name="secretWord">Key for encrypt private key</param>
+        /// <param name="kindSign">1 = MD5, 2 = SHA1, 3 = SHA256</param>
+        public TPkcs10(int sizeKey, byte[] subject, byte[] challengePassword, string secretWord, byte kindSign)
+        {
+            RSA = new RSACryptoServiceProvider(sizeKey);
+            RSAParameters RSAParams = RSA.ExportParameters(true);
+
+            PublicKey = GetPublicKey(RSAParams.Modulus, RSAParams.Exponent);
+            PrivateKey = GetPrivateKey(RSAParams, Encoding.ASCII.GetBytes(secretWord));
+
+            byte[] b1 = subject;
+            byte[] b2 = EncodeChallengePassword(challengePassword);
+
+            Compendio = CreateCompendio(b1, PublicKey, b2);
+
+            byte[] b4 = SignData(kindSign, Compendio);
+            Requerimient = CreateRequeriment(kindSign, Compendio, b4);
+        }
+
+        /// <summary>
+        /// Generate request, external utilities use public key of a pair
+        /// </summary>
+        /// <param name="subject">Prepared from ready bytes to use in underlying structure of requirement</param>
+        /// <param name="challengePassword">Revocation key</param>
+        /// <param name="module">1024 is 1024 bits</param>
+        /// <param name="exponent">Example: 1024 is 1024 bits</param>
+        public TPkcs10(byte[] subject, byte[] challengePassword, byte[] module, byte[] exponent)
+        {
+            PublicKey = GetPublicKey(module, exponent);
+            byte[] b3 = EncodeChallengePassword(challengePassword);
+
+            Compendio = CreateCompendio(subject, PublicKey, b3);
+        }
+        public TPkcs10(byte[] subject, byte[] challengePassword, byte[] publicKey)
+        {
+            PublicKey = publicKey;
+            byte[] b3 = EncodeChallengePassword(challengePassword);
+
+            Compendio = CreateCompendio(subject, PublicKey, b3);
+        }
+        public void SetForceSign(byte kindSign, byte[] CompendioSigned)
+        {
+            Requerimient = CreateRequeriment(kindSign, Compendio, CompendioSigned);
+        }
+        /// <summary>
+        /// Save internal fixed private key
+        /// </summary>
+        /// <param name="fileName"></param>
+        /// <returns>If returns -1, an error occurred</returns>
+        public int SavePrivateKey(string fileName)
+        {
+            try
+            {
+                File.WriteAllBytes(fileName, PrivateKey);
+            }
+            catch
+            {
+                return -1;
+            }
+            return 0;
+        }
+        /// <summary>
+        /// Saves internal public key 
+        /// </summary>
+        /// <param name="fileName"></param>
+        /// <returns>If returns -1, an error occurred</returns>
+        public int SavePublicKey(string fileName)
+        {
+            try
+            {
+                File.WriteAllBytes(fileName, PublicKey);
+            }
+            catch
+            {
+                return -1;
+            }
+            return 0;
+        }
+        /// <summary>
+        /// Save internal requests
+        /// </summary>
+        /// <param name="fileName"></param>
+        /// <returns>If returns -1, an error occurred</returns>
+        public int SaveRequeriment(string fileName)
+        {
+            try
+            {
+                File.WriteAllBytes(fileName, Requerimient);
+            }
+            catch
+            {
+                return -1;
+            }
+            return 0;
+        }
+        /// <summary>
+        /// Sign buffer with optional standard functions (md5, sha1, sha256)
+        /// </summary>
+        /// <param name="kindSign">1 = MD5, 2 = SHA1, 3 = SHA256</param>
+        /// <param name="buffer"></param>
+        /// <returns>signature buffer</returns>
+        public byte[] SignData(byte kindSign, byte[] buffer)
+        {
+            byte[] resFirm = null;
+            try
+            {
+                string strOid="";
+                // select hash function to use
+                if (kindSign == 1)
+                    strOid = "MD5";
+                else if (kindSign == 2)
+                    strOid = "SHA1";
+                else if (kindSign == 3)
+                    strOid = "SHA256";
+                resFirm = RSA.SignData(buffer, System.Security.Cryptography.CryptoConfig.MapNameToOID(strOid));
+            }
+            catch (Exception e)
+            {
+                e.ToString();
+            }
+            return resFirm;
+        }
+        /// <summary>
+        /// Encode subject information with oids and data
+        /// </summary>
+        /// <param name="oidData"></param>
+        /// <returns></returns>
+        public byte[] EncodeOids(OidData[] oidData)
+        {
+            TDer der = new TDer();
+            byte[] tmp = new byte[0];
+
+            for (int i = 0; i < oidData.Length; i++)
+            {
+                byte[] data = oidData[i].Data;
+                byte kData = 0x13;
+
+                // auto detect kind of data
+                if (oidData[i].kOid == kindOid.Auto)
+                    kData = GetKindData(data);
+                else if (oidData[i].kOid == kindOid.IA5String)
+                    kData = 0x16;   // IA5 String item
+                else if (oidData[i].kOid == kindOid.PrintableString)
+                    kData = 0x13;   // old: printable string
+                else if (oidData[i].kOid == kindOid.UTF8)
+                    kData = 0x0c;   // UTF-8
+                else if (oidData[i].kOid == kindOid.BitString)
+                {
+                    kData = 0x03;   // Bit String
+                }
+
+                byte[] b1 = der.EncodeItem(kData, (byte)(kData == 0x03 ? 1 : 0), data);
+                byte[] b2 = der.EncodeItem(0x06, 0x00, GetBinName(oidData[i].Oid));
+
+                byte[] b3 = der.EncodeUnionBlocks(0x30, b2, b1);
+                byte[] b4 = der.EncodeItem(0x31, 0x00, b3);
+                tmp = der.UnionBlocks(tmp, b4);
+            }
+            return der.EncodeItem(0x30, 0x00, tmp);
+        }
+        /// <summary>
+        /// Create request
+        /// </summary>
+        /// <param name="kindSign">1 = MD5, 2 = SHA1, 3 = SHA256</param>
+        /// <param name="binCompendio">List encoded infomacion not standard (except oids and strings)</param>
+        /// <param name="binCompendioSigned">signature</param>
+        /// <returns></returns>
+        byte[] CreateRequeriment(byte kindSign, byte[] binCompendio, byte[] binCompendioSigned)
+        {
+            byte[] kSign = new byte[2];
+            if (kindSign == 1)
+                kSign = RSAMd5Ex;
+            else if (kindSign == 2)
+                kSign = RSASha1Ex;
+            else if (kindSign == 3)
+                kSign = RSASHA2Ex;
+
+            TDer der = new TDer();
+            byte[] firmEncoded = der.EncodeItem(0x03, 1, binCompendioSigned);
+            byte[] tmp = der.UnionBlocks(kSign, firmEncoded);
+            return der.EncodeUnionBlocks(0x30, binCompendio, tmp);
+        }
+        public string GetPublicName(byte[] oid)
+        {
+            int bloqs;
+            bloqs = 1;
+            if (oid[0] >= 80)
+                bloqs = 2;
+            
+            // Add first oid 
+            int first_oid = (int)oid[0] - 40 * bloqs;
+            string strOid = string.Format("{0} {1} ", bloqs, first_oid);
+
+            int loop = 1;            
+            while (loop < oid.Length)
+            {
+                // three bloqs followers ???
+                if (oid[loop] > 128 && oid[loop + 1] > 128)
+                {
+                    int num1;
+                    num1 = (oid[loop] - 128) * 128 * 128 + (oid[loop + 1] - 128) * 128 + oid[loop + 2];
+                    strOid += string.Format("{0} ", num1);
+                    loop += 3;
+                }
+                // two bloqs followers ???
+                else if (oid[loop] > 128)
+                {
+                    int num1;
+                    num1 = (oid[loop] - 128) * 128 + oid[loop + 1];
+                    strOid += string.Format("{0} ", num1);
+                    loop += 2;
+                }
+                // normal number
+                else
+                {
+                    strOid += string.Format("{0} ", oid[loop]);
+                    loop += 1;
+                }
+            }
+            return strOid;
+        }
+        /// <summary>
+        /// Encodes a dotted OID (like "1.2.840.113549.1.1.1") into its binary form
+        /// </summary>
+        /// <param name="oidPublic"></param>
+        /// <returns></returns>
+        byte[] GetBinName(string oidPublic)
+        {
+            String[] list = oidPublic.Split(new char[] { '.' });
+
+            ArrayList array = new ArrayList();
+            array.Add((int.Parse(list[1]) + 40 * int.Parse(list[0])));
+
+            for (int i = 2; i < list.Length; i++)
+            {
+                int len = int.Parse(list[i]);
+                ArrayList array2 = new ArrayList();
+                int cc = 0;
+                while (len != 0)
+                {
+                    if (cc == 0)
+                        array2.Insert(0, (len & 0x7f));
+                    else
+                        array2.Insert(0, ((len & 0x7f) + 128));
+                    len >>= 7;
+                    if (len == 0)
+                        break;
+                    cc++;
+                }
+                array.AddRange(array2);
+            }
+            byte[] bytes = new byte[array.Count];
+            for (int i = 0; i < bytes.Length; i++)
+                bytes[i] = byte.Parse(array[i].ToString());
+            return bytes;
+        }
+        /// <summary>
+        /// scans the conditions to determine if it is necessary to use the type RWString
+        /// </summary>
+        /// <param name="data"></param>
+        /// <returns></returns>
+        public byte GetKindData(byte[] data)
+        {
+            byte ch = 0x13; // RWString
+            for (int i = 0; i < data.Length; i++)
+            {
+                if (data[i] >= 0 && data[i] <= 0x1F)
+                    ch = 0x16;  // IA5 String
+                else if (data[i] >= 0x21 && data[i] <= 0x2D)
+                    ch = 0x16;
+                else if (data[i] >= 0x3A && data[i] <= 0x40)
+                    ch = 0x16;
+                else if (data[i] >= 0x5B && data[i] <= 0x60)
+                    ch = 0x16;
+                else if (data[i] >= 0x7B && data[i] <= 0xFF)
+                    ch = 0x16;
+            }
+            return ch;
+        }
+        public static byte[] StringToBytes(string str)
+        {
+            byte[] buffer1 = Encoding.ASCII.GetBytes(str);
+            for (int i = 0; i < str.Length; i++)
+            {
+                if (str[i] == 'á')
+                    buffer1[i] = 225;
+                else if (str[i] == 'é')
+                    buffer1[i] = 233;
+                else if (str[i] == 'í')
+                    buffer1[i] = 237;
+                else if (str[i] == 'ó')
+                    buffer1[i] = 243;
+                else if (str[i] == 'ú')
+                    buffer1[i] = 250;
+                else if (str[i] == 'ñ')
+                    buffer1[i] = 241;
+                else if (str[i] == 'Ñ')
+                    buffer1[i] = 209;
+            }
+            return buffer1;
+        }
+        /// <summary>
+        /// get X509 certificate key of a pair
+        /// </summary>
+        /// <param name="module"></param>
+        /// <param name="exponent"></param>
+        /// <returns></returns>
+        byte[] GetPublicKey(byte[] module, byte[] exponent)
+        {
+            TDer der = new TDer();
+            byte[] b1 = der.EncodeInteger(0x02, module);
+            byte[] b2 = der.EncodeInteger(0x02, exponent);
+            byte[] b3 = der.EncodeUnionBlocks(0x30, b1, b2);
+            b3 = der.EncodeItem(0x03, 0x01, b3);
+            return der.EncodeUnionBlocks(0x30, RSAKeyEx, b3); 
+        }
+        /// <summary>
+        /// Encode important info for revocation
+        /// </summary>
+        /// <param name="challengePassword"></param>
+        /// <returns></returns>
+        byte[] EncodeChallengePassword(byte[] challengePassword)
+        {
+            TDer der = new TDer();
+            byte[] b1 = der.EncodeItem(0x13, 0x00, challengePassword);	// RWString
+
+            byte[] b2 = der.EncodeUnionBlocks(0x30, ChallengePasswordEx, der.EncodeItem(0x31, 0x00, b1));
+            return der.EncodeItem(0xA0, 0x00, b2);
+        }
+        /// <summary>
+        /// Generate request information as oids, subject, public key and informtion required for a certi ???
+        /// </summary>
+        /// <param name="subjectReq"></param>
+        /// <param name="publicKey"></param>
+        /// <param name="challengePassword"></param>
+        /// <returns></returns>
+        byte[] CreateCompendio(byte[] subjectReq, byte[] publicKey, byte[] challengePassword)
+        {
+            TDer der = new TDer();
+            byte[] tmp = der.UnionBlocks(VerRequerimientoEx, subjectReq);
+            tmp = der.UnionBlocks(tmp, PublicKey);
+            return der.EncodeUnionBlocks(0x30, tmp, challengePassword);
+        }
+        /// <summary>
+        /// Get encrypt private key 
+        /// </summary>
+        /// <param name="RSAParams"></param>
+        /// <param name="wordEncrypt"> key  to encrypt private key</param>
+        /// <returns>Private encrypted key 
+        /// (save this buffer from a file and delete variable from memory, internal construction is managed)</returns>
+        byte[] GetPrivateKey(RSAParameters RSAParams, byte[] wordEncrypt)
+        {
+            // PrivateKeyInfo
+            TDer der = new TDer();
+            byte[] version = der.EncodeItem(0x02, 0x00, new byte[1]);
+            // encode params
+            byte[] b1 = der.EncodeInteger(0x02, RSAParams.Modulus);
+            byte[] b2 = der.EncodeInteger(0x02, RSAParams.Exponent);
+            byte[] b3 = der.EncodeInteger(0x02, RSAParams.D);
+
+            byte[] b4 = der.EncodeInteger(0x02, RSAParams.P);
+            byte[] b5 = der.EncodeInteger(0x02, RSAParams.Q);
+            byte[] b6 = der.EncodeInteger(0x02, RSAParams.DP);
+            byte[] b7 = der.EncodeInteger(0x02, RSAParams.DQ);
+            byte[] b8 = der.EncodeInteger(0x02, RSAParams.InverseQ);
+
+            byte[] tmp = der.UnionBlocks(version, b1);
+            tmp = der.UnionBlocks(tmp, b2);
+            tmp = der.UnionBlocks(tmp, b3);
+            tmp = der.UnionBlocks(tmp, b4);
+            tmp = der.UnionBlocks(tmp, b5);
+            tmp = der.UnionBlocks(tmp, b6);
+            tmp = der.UnionBlocks(tmp, b7);
+            tmp = der.UnionBlocks(tmp, b8);
+
+            // Codifica la llave privada
+            byte[] tmp2 = der.EncodeItem(0x30, 0x00, tmp);                                      // PrivateKeyInfo
+            byte[] tmp3 = der.UnionBlocks(version, RSAKeyEx);                                   // Version | AlgorithIdentifier  
+            tmp3 = der.UnionBlocks(tmp3, der.EncodeItem(0x04, 0x00, tmp2));                     // + privateKey
+            tmp3 = der.EncodeItem(0x30, 0x00, tmp3);                                            // Sequence
+
+            byte[] tmp4 = der.UnionBlocks(wordEncrypt, tmp3);
+
+            TPkcs1 sha1 = new TPkcs1();
+            byte[] k1 = sha1.Digest(tmp4, TPkcs1.TDigest.Md5);
+
+            byte[] key1 = new byte[8];            // salt
+            Array.Copy(k1, 0, key1, 0, 8);
+
+            byte[] tmp5 = der.UnionBlocks(wordEncrypt, key1);
+            byte[] k2 = sha1.Digest(tmp5, TPkcs1.TDigest.Md5);
+
+            byte[] key2 = new byte[8];            // DES key
+            Array.Copy(k2, 0, key2, 0, 8);
+
+            // paridad
+            byte bitVer;
+            for (int i = 0; i < 8; i++)
+            {
+                bitVer = 0;
+                for (int j = 0; j < 8; j++)
+                {
+                    byte mask = 0x01;
+                    mask <<= j;
+                    if ((key2[i] & mask) != 0)
+                        bitVer++;
+                }
+                if (bitVer % 2 == 0)
+                    key2[i] ^= 0x01;
+
+            }
+            byte[] challengePassword = new byte[8];
+            Array.Copy(k2, 8, challengePassword, 0, 8);
+
+            int count = 0;
+            for (count = 0; count < 8; count++)
+                if ((tmp3.Length + count) % 8 == 0)
+                    break;
+            int pad = count == 0 ? 8 : count;
+            byte[] encB = new byte[tmp3.Length + pad];
+            Array.Copy(tmp3, 0, encB, 0, tmp3.Length);
+            for (count = tmp3.Length; count < encB.Length; count++)
+                encB[count] = (byte)pad;
+
+            DESCryptoServiceProvider des = new DESCryptoServiceProvider();
+            ICryptoTransform dec;
+            dec = des.CreateEncryptor(key2, challengePassword);
+            byte[] cryptedData = dec.TransformFinalBlock(encB, 0, encB.Length);
+            cryptedData = der.EncodeItem(0x04, 0x00, cryptedData);
+
+            byte versionKey = 0x01;
+            byte[] versionStruct = der.EncodeItem(0x02, 0x00, new byte[] {versionKey});
+            byte[] challengeBlock = der.EncodeItem(0x04, 0x00, key1);
+
+            byte[] tmp6 = der.EncodeUnionBlocks(0x30, challengeBlock, versionStruct);
+            tmp6 = der.EncodeUnionBlocks(0x30, RSADesCbc, tmp6);
+            return der.EncodeUnionBlocks(0x30, tmp6, cryptedData);
+        }
+        //Leer la informacion de un requerimiento
+        /// <summary>
+        /// Read the request information
+        /// </summary>
+        /// <param name="bufferReq"></param>
+        /// <returns></returns>
+        public Pkcs10Properties DecoPkcs10(byte[] bufferReq)
+        {
+            TBase64 base64 = new TBase64();
+            Pkcs10Properties pk = new Pkcs10Properties();
+            TPkcs1 sha = new TPkcs1();
+
+            pk.Base64Pkcs10 = Convert.ToBase64String(bufferReq);
+            pk.PemPkcs10 = base64.Bin2PEM(bufferReq);
+
+            pk.HashPkcs10 = sha.Digest(bufferReq, TPkcs1.TDigest.Sha1);
+            pk.Base64HashPkcs10 = Convert.ToBase64String(pk.HashPkcs10);
+
+            TDer der = new TDer();
+            bufferReq = der.DecodeItem(bufferReq);
+            if (bufferReq.Length <= 0)
+                return pk;
+            byte[] b7;
+            der.Separate2Block(bufferReq, out b7, out bufferReq);
+            b7 = der.DecodeItem(b7);
+
+            byte[] b8;
+            der.Separate2Block(bufferReq, out b8, out bufferReq);
+            byte[] b9 = null;
+            der.Separate2Block(bufferReq, out b9, out bufferReq);
+            byte[] b10;
+            der.Separate2Block(b7, out b10, out b7);
+      
+            byte[] b11 = null;
+            der.Separate2Block(b7, out b11, out b7);
+            pk.Subject = new TSubject(b11);
+            byte[] b12 = null;
+            der.Separate2Block(b7, out b12, out b7);
+            pk.PublicKey = b12; 
+            pk.HashPublicKey= new TPkcs1().Digest(b12, TPkcs1.TDigest.Sha1);
+            pk.Base64HashPublicKey = Convert.ToBase64String(pk.HashPublicKey);
+            
+            try
+            {
+                pk.ChallengePassword = new SChallengePassword();
+                byte[] b14;
+                der.Separate2Block(b7, out b14, out b7);
+
+                byte[] b16 = der.DecodeItem(b14);
+                if (b16.Length > 0)
+                {
+                    byte[] b15 = der.DecodeItem(b16);
+                    byte[] b17, b18;
+                    der.Separate2Block(b15, out b17, out b18);
+                    if (der.CompareArray(b17, ChallengePasswordEx))
+                        pk.ChallengePassword.ChallengePasswordBin = der.DecodeItem(der.DecodeItem(b18));
+                }
+
+                if (bufferReq != null && bufferReq.Length <= 0)
+                    return pk;
+            }
+            catch
+            { }
+
+            return pk;
+        }
+        #region structures miscellaneous
+        static byte[] RSAKeyEx          = new byte[] { 0x30, 0x0d, 0x06, 0x09, 0x2A, 0x86, 0x48, 0x86, 0xF7, 0x0D, 0x01, 0x01, 0x01, 0x05, 0x00 };
+        static byte[] RSAMd5Ex          = new byte[] { 0x30, 0x0d, 0x06, 0x09, 0x2A, 0x86, 0x48, 0x86, 0xF7, 0x0D, 0x01, 0x01, 0x04, 0x05, 0x00 };
+        static byte[] RSASha1Ex         = new byte[] { 0x30, 0x0d, 0x06, 0x09, 0x2A, 0x86, 0x48, 0x86, 0xF7, 0x0D, 0x01, 0x01, 0x05, 0x05, 0x00 };
+        static byte[] RSASHA2Ex         = new byte[] { 0x30, 0x0d, 0x06, 0x09, 0x2A, 0x86, 0x48, 0x86, 0xF7, 0x0D, 0x01, 0x01, 0x0b, 0x05, 0x00 };
+
+        static byte[] ChallengePasswordEx = new byte[] { 0x06, 0x09, 0x2A, 0x86, 0x48, 0x86, 0xF7, 0x0D, 0x01, 0x09, 0x07 };
+        static byte[] RSADesCbc          = new byte[] { 0x06, 0x09, 0x2A, 0x86, 0x48, 0x86, 0xF7, 0x0D, 0x01, 0x05, 0x03 };
+
+        static byte[] VerRequerimientoEx = new byte[] { 0x02, 0x01, 0x00 };
+        static byte[] VerCertificateEx   = new byte[] { 0xa0, 0x03, 0x02, 0x01, 0x02 };
+        static byte[] VerCrlEx            = new byte[] { 0x02, 0x01, 0x01 };
+        #endregion
+
+        public class TSubject
+        {
+            public string CommonName = "";
+            public string Country = "";
+            public string Locality = "";
+            public string StatePrivate = "";
+            public string Address = "";
+            public string Organization = "";
+
+            public string OrganizationUnit = "";
+            public string AcademicDegree = "";
+            public string PostalCode = "";
+            public string FederalRegistry = "";
+            public string Email = "";
+            public string Curp = "";
+            public string Telephone = "";
+            public string NoEmploy = "";
+            public string Description = "";
+            // empty constructor
+            public TSubject()
+            {
+            }
+            // constructor
+            public TSubject(byte[] attributeBin)
+            {
+                TDer der = new TDer();
+                byte[] tmp = der.DecodeItem(attributeBin);
+                do
+                {
+                    byte[] b1 = null;
+                    der.Separate2Block(tmp, out b1, out tmp);
+                    if (b1.Length <= 0)
+                        return;
+                    do
+                        b1 = der.DecodeItem(b1);
+                    while (b1[0] != 0x06);	// buscar Oid
+                    byte[] b2 = null;
+                    byte[] b3 = null;
+                    der.Separate2Block(b1, out b2, out b3);
+                    if (b3.Length > 0)
+                    {
+                        TBase64 bs = new TBase64();
+                        string str = bs.BytesToString(b3[0], der.DecodeItem(b3));   // el valor de b3 es del tipo sintactico
+
+                        if (der.CompareArray(b2, TOids.CommonNameEx))
+                            CommonName = str;
+                        else if (der.CompareArray(b2, TOids.CountryNameEx))
+                            Country = str;
+                        else if (der.CompareArray(b2, TOids.LocalityNameEx))
+                            Locality = str;
+                        else if (der.CompareArray(b2, TOids.StatePrivaceNameEx))
+                            StatePrivate = str;
+                        else if (der.CompareArray(b2, TOids.OrganizationEx))
+                            Organization = str;
+                        else if (der.CompareArray(b2, TOids.OrganizationUnitNameEx))
+                            OrganizationUnit = str;
+                        else if (der.CompareArray(b2, TOids.EmailAddressEx))
+                            Email = str;
+                        else if (der.CompareArray(b2, TOids.RegistryFederalEx))
+                            FederalRegistry = str;
+                        else if (der.CompareArray(b2, TOids.PostalCodeEx))
+                            PostalCode = str;
+                        else if (der.CompareArray(b2, TOids.AcademicDegreeEx))
+                            AcademicDegree = str;
+                        else if (der.CompareArray(b2, TOids.AddressEx))
+                            Address = str;
+                        else if (der.CompareArray(b2, TOids.CurpEx))
+                            Curp = str;
+                        else if (der.CompareArray(b2, TOids.TelefonoEx))
+                            Telephone = str;
+                        else if (der.CompareArray(b2, TOids.NoEmpleado))
+                            NoEmploy = str;
+                        else if (der.CompareArray(b2, TOids.DescriptionEx))
+                            Description = str;
+                    }
+                } while (tmp.Length > 0);
+            }
+        }
+
+        public struct SChallengePassword
+        {
+            public byte[] ChallengePasswordBin;
+            public byte[] Identify;
+
+            public string ChallengePassword
+            {
+                get
+                {
+                    if (ChallengePasswordBin == null)
+                        return "";
+                    return Encoding.ASCII.GetString(ChallengePasswordBin);
+                }
+            }
+        }
+
+        public class Pkcs10Properties
+        {
+            public TSubject Subject;
+            public SChallengePassword ChallengePassword;
+            public byte[] PublicKey;
+            public byte[] HashPublicKey;
+            public byte[] HashPkcs10;
+            public string HashSubject = "";
+            public string Base64HashPublicKey = "";
+            public string Base64HashPkcs10 = "";
+            public string PemPkcs10 = "";
+            public string Base64Pkcs10 = "";
+        }
+
+        public struct OidData
+        {
+            public String Oid;
+            public byte[] Data;
+            public kindOid kOid;
+            public string info;
+        }
+        public enum kindOid { IA5String, PrintableString, BitString, UTF8, Auto}
+    }
+}
