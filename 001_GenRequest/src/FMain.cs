@@ -20,6 +20,14 @@ namespace GenRequest
 		private string State;
 		#endregion
 		/// <summary>
+		/// Crea el formulario; el nombre de la aplicación es el título de la ventana.
+		/// </summary>
+		public FMain()
+		{
+			InitializeComponent();
+			this.AppName=this.Text;
+		}
+		/// <summary>
 		/// Clean up any resources being used.
 		/// </summary>
 		protected override void Dispose( bool disposing ) {
@@ -43,11 +51,11 @@ namespace GenRequest
 			TCrypto Context=new TCrypto();
 			System.Security.Cryptography.X509Certificates.X509Certificate2 Certificate = Context.InitContext(Pfx,this.TRenovationPassword.Text);
 			//recopilar datos
-			System.String CURP="";
-			System.String RFC="";
-			System.String Name="";
+			TPkcs10.TSubject Subject=new TPkcs10.TSubject(Certificate.SubjectName.RawData);
+			System.String CURP=Subject.Curp;
+			System.String RFC=Subject.FederalRegistry;
+			System.String Name=Subject.CommonName;
 			TUtil v=new TUtil();
-			v.CertificateProperties(Certificate.RawData,ref CURP,ref RFC,ref Name);
 			//si aun no se habia creado un requerimiento
 			if (this.button1.Tag==null)
 			{
@@ -114,7 +122,7 @@ namespace GenRequest
 				byte[] Challenge=System.Text.Encoding.UTF8.GetBytes(this.TRenovationChallenge.Text);
 				byte[] DerName=Certificate.SubjectName.RawData;
 				System.String RPassword=this.TRenovationPrivatePassword.Text;
-				TCreateReq Request=new TCreateReq(2048,DerName,Challenge,RPassword,2);
+				TPkcs10 Request=new TPkcs10(2048,DerName,Challenge,RPassword,2);
 				byte[] RequerimentSign = Context.SignBuffer(Certificate,2,Request.Requerimient);
 				if (RequerimentSign==null)
 				{
@@ -358,5 +366,399 @@ namespace GenRequest
 			control.Tag=e.KeyChar;
 		}
 #endif
+		/// <summary>
+		/// Muestra un solo panel del asistente y oculta los demás
+		/// </summary>
+		private void ShowStep(System.Windows.Forms.Control step)
+		{
+			System.Windows.Forms.Control[] steps={this.linkLabel15,this.TPanelLogo,this.TPanelData,this.TPanelPrivate,this.TPanelEnd,
+				this.TPanelPkcs121,this.TPanelPkcs122,this.TPanelAbout,this.TRenovationInformation,this.TRenovationLoadData,
+				this.TRenovationGenerate,this.TRenovationFinish};
+			foreach (System.Windows.Forms.Control control in steps)
+				control.Visible=control==step;
+		}
+		/// <summary>
+		/// Avisa al usuario y pone el foco en el control a corregir
+		/// </summary>
+		private void Warning(string message, System.Windows.Forms.Control control)
+		{
+			Cursor=Cursors.Default;
+			MessageBox.Show(this,
+				message,
+				this.AppName,
+				MessageBoxButtons.OK,
+				MessageBoxIcon.Warning);
+			control.Focus();
+		}
+		/// <summary>
+		/// Estado inicial: paneles del asistente ocupando el area cliente y el menú principal visible
+		/// </summary>
+		private void FMain_Load(object sender, System.EventArgs e)
+		{
+			this.linkLabel15.Dock=DockStyle.Fill;
+			this.TPanelLogo.Dock=DockStyle.Fill;
+			this.TPanelData.Dock=DockStyle.Fill;
+			this.TPanelPrivate.Dock=DockStyle.Fill;
+			this.TPanelEnd.Dock=DockStyle.Fill;
+			this.TPanelPkcs121.Dock=DockStyle.Fill;
+			this.TPanelPkcs122.Dock=DockStyle.Fill;
+			this.TPanelAbout.Dock=DockStyle.Fill;
+			this.TRenovationInformation.Dock=DockStyle.Fill;
+			this.TRenovationLoadData.Dock=DockStyle.Fill;
+			this.TRenovationGenerate.Dock=DockStyle.Fill;
+			this.TRenovationFinish.Dock=DockStyle.Fill;
+			ShowStep(this.linkLabel15);
+		}
+		private void linkLabel20_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		{
+			ShowStep(this.TPanelAbout);
+		}
+		private void BGeneratePkcs10_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		{
+			ShowStep(this.TPanelLogo);
+		}
+		private void BCreatePkcs12_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		{
+			this.TPanelPkcs121Certificate.Text="";
+			this.TPanelPkcs121Private.Text="";
+			this.TPanelPkcs122Secret.Text="";
+			ShowStep(this.TPanelPkcs121);
+		}
+		private void BRenovation_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		{
+			this.TRenovationPfx.Text="";
+			this.TRenovationPassword.Text="";
+			this.TRenovationChallenge.Text="";
+			this.TRenovationChallengeConfirmation.Text="";
+			this.TRenovationPrivatePassword.Text="";
+			this.TRenovationPrivateConfirmation.Text="";
+			this.button1.Tag=null;
+			ShowStep(this.TRenovationInformation);
+		}
+		const string Letters="ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz";
+		const string Digits="1234567890";
+		const string NameKeys=Letters+"ñÑáéíóúÁÉÍÓÚüÜ ";
+		/// <summary>
+		/// Filtra lo tecleado con la lista de caracteres permitidos y retroceso, sin espacios al inicio ni dobles
+		/// </summary>
+		private void FilterKey(object sender, System.Windows.Forms.KeyPressEventArgs e, System.String list)
+		{
+			list+=(char)8;
+			if (list.IndexOf(e.KeyChar)<0)
+			{
+				e.Handled=true;
+				return ;
+			}
+			Control control=(Control)sender;
+			if (e.KeyChar==' ' && (control.Text.Length==0 || (control.Tag is char && (char)control.Tag==' ')))
+				e.Handled=true;
+			control.Tag=e.KeyChar;
+		}
+		private void TName_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		{
+			FilterKey(sender,e,NameKeys);
+		}
+		private void TCURP_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		{
+			FilterKey(sender,e,Letters+Digits);
+		}
+		private void TRFC_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		{
+			FilterKey(sender,e,Letters+Digits);
+		}
+		private void TEmail_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		{
+			FilterKey(sender,e,Letters+Digits+"@._-");
+		}
+		private void TState_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		{
+			FilterKey(sender,e,NameKeys);
+		}
+		private void TCountry_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		{
+			FilterKey(sender,e,Letters);
+		}
+		private void TOrganizationUnit_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		{
+			FilterKey(sender,e,Digits);
+		}
+		private void TMunicipioLaboral_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		{
+			FilterKey(sender,e,NameKeys);
+		}
+		/// <summary>
+		/// Solo se acepta un municipio de la lista del propio combo
+		/// </summary>
+		private void TMunicipioLaboral_Leave(object sender, System.EventArgs e)
+		{
+			ComboBox combo=(ComboBox)sender;
+			int index=combo.FindStringExact(combo.Text);
+			combo.Text=index<0?"":combo.Items[index].ToString();
+		}
+		private void TPanelData_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
+		{
+		}
+		/// <summary>
+		/// Valida los datos del solicitante y pasa a la frase de la llave privada (paso 3/4)
+		/// </summary>
+		private void BPanelDataOk_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		{
+			TUtil v=new TUtil();
+			if (this.TName.Text.Trim()=="")
+			{
+				Warning("Proporcione el nombre del solicitante",this.TName);
+				return ;
+			}
+			if (v.TestRFC(this.TRFC.Text)==false)
+			{
+				Warning("El RFC debe tener 13 caracteres: 4 letras, 6 dígitos y 3 letras o dígitos",this.TRFC);
+				return ;
+			}
+			if (v.TestCurp(this.TCURP.Text)==false)
+			{
+				Warning("La CURP debe tener 18 caracteres: 4 letras, 6 dígitos y 8 letras o dígitos",this.TCURP);
+				return ;
+			}
+			if (v.TestMail(this.TEmail.Text)==false)
+			{
+				Warning("El correo electrónico no es válido",this.TEmail);
+				return ;
+			}
+			if (this.TRevocateSecret.Text=="")
+			{
+				Warning("Proporcione la frase de revocación",this.TRevocateSecret);
+				return ;
+			}
+			if (this.TRevocateConfirmation.Text!=this.TRevocateSecret.Text)
+			{
+				Warning("La frase de revocación y la confirmación deben ser iguales",this.TRevocateConfirmation);
+				return ;
+			}
+			ShowStep(this.TPanelPrivate);
+		}
+		private void BPanelPrivateCancel_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		{
+			ShowStep(this.TPanelData);
+		}
+		/// <summary>
+		/// Agrega un atributo del sujeto si tiene valor
+		/// </summary>
+		private static void AddOid(System.Collections.ArrayList subject, string oid, string value, TPkcs10.kindOid kind)
+		{
+			if (value=="")
+				return ;
+			TPkcs10.OidData data=new TPkcs10.OidData();
+			data.Oid=oid;
+			data.Data=Encoding.UTF8.GetBytes(value);
+			data.kOid=kind;
+			subject.Add(data);
+		}
+		/// <summary>
+		/// Genera el par de llaves y la solicitud, y guarda solicitud, llave privada y formato PDF (paso 4/4)
+		/// </summary>
+		private void BPanelPrivateOk_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		{
+			TUtil v=new TUtil();
+			if (this.TPrivateSecret.Text=="")
+			{
+				Warning("Proporcione la frase de seguridad de la llave privada",this.TPrivateSecret);
+				return ;
+			}
+			if (v.TestPassword(this.TPrivateSecret.Text)==false)
+			{
+				Warning("El tamaño de la frase debe contener al menos 8 caracteres combinando letras y números",this.TPrivateSecret);
+				return ;
+			}
+			if (this.TPrivateConfirmation.Text!=this.TPrivateSecret.Text)
+			{
+				Warning("La frase de seguridad y la confirmación deben ser iguales",this.TPrivateConfirmation);
+				return ;
+			}
+			FolderBrowserDialog Browser=new FolderBrowserDialog();
+			Browser.Description="Seleccione el directorio para guardar la solicitud y la llave privada";
+			if (Browser.ShowDialog(this)==DialogResult.Cancel)
+				return ;
+			Cursor=Cursors.WaitCursor;
+			System.String Name=v.AnalizeChain(this.TName.Text+" "+this.TPatern.Text+" "+this.TMatern.Text);
+			System.String Address=v.AnalizeChain(this.TStreet.Text+" "+this.TNumber.Text+" "+this.TColonia.Text);
+			System.Collections.ArrayList Subject=new System.Collections.ArrayList();
+			AddOid(Subject,"2.5.4.3",Name,TPkcs10.kindOid.UTF8);
+			AddOid(Subject,"2.5.4.5",this.TCURP.Text,TPkcs10.kindOid.PrintableString);
+			AddOid(Subject,"2.5.4.45",this.TRFC.Text,TPkcs10.kindOid.PrintableString);
+			AddOid(Subject,"1.2.840.113549.1.9.1",this.TEmail.Text,TPkcs10.kindOid.IA5String);
+			AddOid(Subject,"2.5.4.11",this.TOrganizationUnit.Text,TPkcs10.kindOid.UTF8);
+			AddOid(Subject,"2.5.4.9",v.AnalizeChain(Address+" "+this.TLocality.Text),TPkcs10.kindOid.UTF8);
+			AddOid(Subject,"2.5.4.7",this.TMunicipioDomicilio.Text,TPkcs10.kindOid.UTF8);
+			AddOid(Subject,"2.5.4.13",this.TMunicipioLaboral.Text,TPkcs10.kindOid.UTF8);
+			AddOid(Subject,"2.5.4.8",this.TState.Text,TPkcs10.kindOid.UTF8);
+			AddOid(Subject,"2.5.4.6",this.TCountry.Text,TPkcs10.kindOid.PrintableString);
+			AddOid(Subject,"2.5.4.17",this.TPostal.Text,TPkcs10.kindOid.PrintableString);
+			byte[] Challenge=System.Text.Encoding.UTF8.GetBytes(this.TRevocateSecret.Text);
+			TPkcs10 Request=new TPkcs10(2048,(TPkcs10.OidData[])Subject.ToArray(typeof(TPkcs10.OidData)),Challenge,this.TPrivateSecret.Text,2);
+			System.String Path=Browser.SelectedPath+"\\"+this.TCURP.Text;
+			if (Request.SaveRequeriment(Path+".req")!=0 || Request.SavePrivateKey(Path+".key")!=0)
+			{
+				Warning("No se pudieron guardar los archivos en "+Browser.SelectedPath,this.TPrivateSecret);
+				return ;
+			}
+			//formato de solicitud: datos, subrayado de los datos y titulo centrado
+			System.String[,] Fields={{"Nombre",Name},{"RFC",this.TRFC.Text},{"CURP",this.TCURP.Text},{"Correo electrónico",this.TEmail.Text},
+				{"Sección sindical",this.TOrganizationUnit.Text},{"Domicilio",Address},{"Localidad",this.TLocality.Text},
+				{"Municipio",this.TMunicipioDomicilio.Text},{"Municipio laboral",this.TMunicipioLaboral.Text},
+				{"Estado / País",v.AnalizeChain(this.TState.Text+", "+this.TCountry.Text)},{"Código postal",this.TPostal.Text}};
+			StringBuilder Information=new StringBuilder();
+			StringBuilder UnderScore=new StringBuilder();
+			for (int i=0;i<Fields.GetLength(0);i++)
+			{
+				Information.Append(v.StrFormat(Fields[i,0]+":",22,false)+v.StrFormat(Fields[i,1],70,false)+"\n");
+				UnderScore.Append(v.StrFormatUndeCore(" ",22)+v.StrFormatUndeCore("_",70)+"\n");
+			}
+			byte[] Pdf=v.SavePdfReport(Information.ToString());
+			Pdf=v.SavePdfUnderScoreReport(Pdf,UnderScore.ToString());
+			Pdf=v.SavePdfReport(Pdf,"SOLICITUD DE CERTIFICADO DIGITAL",40,640,572,1,true);
+			v.SaveFile(Path+".pdf",Pdf);
+			Cursor=Cursors.Default;
+			ShowStep(this.TPanelEnd);
+		}
+		/// <summary>
+		/// Pide un archivo con el filtro dado; regresa su ruta o "" si se cancela
+		/// </summary>
+		private string SelectFile(string filter)
+		{
+			OpenFileDialog Dialog=new OpenFileDialog();
+			Dialog.Filter=filter+"|Todos los archivos (*.*)|*.*";
+			if (Dialog.ShowDialog(this)!=DialogResult.OK)
+				return "";
+			return Dialog.FileName;
+		}
+		private void TPanelPkcs121Select_Click(object sender, System.EventArgs e)
+		{
+			System.String File=SelectFile("Certificado (*.cer)|*.cer");
+			if (File!="")
+				this.TPanelPkcs121Certificate.Text=File;
+		}
+		private void TPanelPkcs121PrivateSelect_Click(object sender, System.EventArgs e)
+		{
+			System.String File=SelectFile("Llave privada (*.key)|*.key");
+			if (File!="")
+				this.TPanelPkcs121Private.Text=File;
+		}
+		/// <summary>
+		/// Valida que el certificado y la llave privada se lean (paso 1/2)
+		/// </summary>
+		private void BPanelPkcs12Ok_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		{
+			TUtil v=new TUtil();
+			byte[] Certificate=v.LoadFile(this.TPanelPkcs121Certificate.Text);
+			if (Certificate==null)
+			{
+				Warning("No se puede leer el certificado",this.TPanelPkcs121Certificate);
+				return ;
+			}
+			System.String Name="", Serial="", Base64="";
+			if (new TCrypto().DecodeCertificate(Certificate,ref Name,ref Serial,ref Base64)!=0)
+			{
+				Warning("El archivo seleccionado no es un certificado válido",this.TPanelPkcs121Certificate);
+				return ;
+			}
+			byte[] Private=v.LoadFile(this.TPanelPkcs121Private.Text);
+			if (Private==null)
+			{
+				Warning("No se puede leer la llave privada",this.TPanelPkcs121Private);
+				return ;
+			}
+			if (new TPkcs10().IsPrivateKey(Private)==false)
+			{
+				Warning("El archivo seleccionado no contiene una llave privada cifrada",this.TPanelPkcs121Private);
+				return ;
+			}
+			this.TPanelPkcs122Secret.Text="";
+			ShowStep(this.TPanelPkcs122);
+		}
+		/// <summary>
+		/// Descifra la llave privada, comprueba que sea la del certificado y guarda el PKCS#12 (paso 2/2)
+		/// </summary>
+		private void BPkcs122Ok_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		{
+			TUtil v=new TUtil();
+			Cursor=Cursors.WaitCursor;
+			System.Security.Cryptography.X509Certificates.X509Certificate2 Certificate=new System.Security.Cryptography.X509Certificates.X509Certificate2(v.LoadFile(this.TPanelPkcs121Certificate.Text));
+			System.Security.Cryptography.RSACryptoServiceProvider Key=new TPkcs10().GetPrivateKey(v.LoadFile(this.TPanelPkcs121Private.Text),this.TPanelPkcs122Secret.Text);
+			if (Key==null)
+			{
+				Warning("La frase de seguridad no corresponde a la llave privada",this.TPanelPkcs122Secret);
+				return ;
+			}
+			System.Security.Cryptography.RSAParameters Public=((System.Security.Cryptography.RSA)Certificate.PublicKey.Key).ExportParameters(false);
+			System.Security.Cryptography.RSAParameters Private=Key.ExportParameters(false);
+			TDer der=new TDer();
+			if (!der.CompareArray(Public.Modulus,Private.Modulus) || !der.CompareArray(Public.Exponent,Private.Exponent))
+			{
+				Warning("La llave privada no corresponde al certificado",this.TPanelPkcs121Private);
+				return ;
+			}
+			byte[] Pfx=System.Security.Cryptography.X509Certificates.RSACertificateExtensions.CopyWithPrivateKey(Certificate,Key).Export(System.Security.Cryptography.X509Certificates.X509ContentType.Pkcs12,this.TPanelPkcs122Secret.Text);
+			Cursor=Cursors.Default;
+			FolderBrowserDialog Browser=new FolderBrowserDialog();
+			Browser.Description="Seleccione el directorio para guardar el archivo de firma electrónica avanzada";
+			if (Browser.ShowDialog(this)==DialogResult.Cancel)
+				return ;
+			System.String File=Browser.SelectedPath+"\\"+new TPkcs10.TSubject(Certificate.SubjectName.RawData).Curp+".pfx";
+			v.SaveFile(File,Pfx);
+			MessageBox.Show(this,
+				"Su archivo de firma electrónica avanzada se guardó en "+File,
+				this.AppName,
+				MessageBoxButtons.OK,
+				MessageBoxIcon.Information);
+			FMain_Load(sender,e);
+		}
+		private void BRenovationLoadData_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		{
+			ShowStep(this.TRenovationLoadData);
+		}
+		private void BRevocationAgree_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		{
+			ShowStep(this.TRenovationInformation);
+		}
+		private void BRenovationSelect_Click(object sender, System.EventArgs e)
+		{
+			System.String File=SelectFile("Firma electrónica avanzada (*.pfx)|*.pfx");
+			if (File!="")
+				this.TRenovationPfx.Text=System.Convert.ToBase64String(new TUtil().LoadFile(File));
+		}
+		/// <summary>
+		/// Abre el pfx con su contraseña y muestra los datos del titular (paso 3/4)
+		/// </summary>
+		private void BRevocationAnalize_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		{
+			if (this.TRenovationPfx.Text=="")
+			{
+				Warning("Seleccione su archivo de firma electrónica avanzada (.pfx)",this.TRenovationPfx);
+				return ;
+			}
+			System.Security.Cryptography.X509Certificates.X509Certificate2 Certificate=new TCrypto().InitContext(System.Convert.FromBase64String(this.TRenovationPfx.Text),this.TRenovationPassword.Text);
+			if (Certificate==null)
+			{
+				Warning("La contraseña no corresponde al archivo de firma electrónica avanzada",this.TRenovationPassword);
+				return ;
+			}
+			System.String Name="", Serial="", End="";
+			new TUtil().CertificateProperties(Certificate.RawData,ref Name,ref Serial,ref End);
+			this.TRenovationUserInformation.Text=String.Format("Información de la persona\r\nNombre: {0}\r\nSerie: {1}\r\nFin de vigencia: {2}",Name,Serial,End);
+			ShowStep(this.TRenovationGenerate);
+		}
+		/// <summary>
+		/// Usa una solicitud (.req) ya generada en lugar de crear una nueva
+		/// </summary>
+		private void button1_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		{
+			System.String File=SelectFile("Solicitud (*.req)|*.req");
+			if (File=="")
+				return ;
+			byte[] Requeriment=new TUtil().LoadFile(File);
+			TPkcs10.TSubject Subject=new TPkcs10().DecoPkcs10(Requeriment).Subject;
+			this.button1.Tag=Requeriment;
+			this.TRenovationUserInformation.Text=String.Format("Solicitud externa\r\nNombre: {0}\r\nCURP: {1}\r\nRFC: {2}",Subject.CommonName,Subject.Curp,Subject.FederalRegistry);
+		}
 	}
 }

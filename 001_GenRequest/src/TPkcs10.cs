@@ -521,6 +521,103 @@ namespace GenRequest
             tmp6 = der.EncodeUnionBlocks(0x30, RSADesCbc, tmp6);
             return der.EncodeUnionBlocks(0x30, tmp6, cryptedData);
         }
+        /// <summary>
+        /// Separates an encrypted private key (pbeWithMD5AndDES-CBC) into its salt and encrypted data
+        /// </summary>
+        /// <param name="encrypted">Private key as GetPrivateKey encodes it</param>
+        /// <returns>salt and encrypted data; throws when the buffer is not such a key</returns>
+        byte[][] SeparatePrivateKey(byte[] encrypted)
+        {
+            TDer der = new TDer();
+            byte[] algorithm, cryptedData, oid, parameters, salt, iterations;
+            der.Separate2Block(der.DecodeItem(encrypted), out algorithm, out cryptedData);
+            der.Separate2Block(der.DecodeItem(algorithm), out oid, out parameters);
+            der.Separate2Block(der.DecodeItem(parameters), out salt, out iterations);
+            if (!der.CompareArray(oid, RSADesCbc) || salt[0] != 0x04 || cryptedData[0] != 0x04)
+                throw new CryptographicException("not an encrypted private key");
+            return new byte[][] { der.DecodeItem(salt), der.DecodeItem(cryptedData) };
+        }
+        /// <summary>
+        /// Tells if the buffer holds an encrypted private key
+        /// </summary>
+        public bool IsPrivateKey(byte[] encrypted)
+        {
+            try
+            {
+                SeparatePrivateKey(encrypted);
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+        /// <summary>
+        /// Decrypts a private key made by GetPrivateKey: the DES key is the first 8 bytes of MD5(word + salt), the IV the last 8
+        /// </summary>
+        /// <param name="encrypted">Encrypted private key</param>
+        /// <param name="secretWord">Key used to encrypt the private key</param>
+        /// <returns>RSA key pair, or null with a wrong word or a damaged key</returns>
+        public RSACryptoServiceProvider GetPrivateKey(byte[] encrypted, string secretWord)
+        {
+            try
+            {
+                TDer der = new TDer();
+                byte[][] parts = SeparatePrivateKey(encrypted);
+                byte[] k = new TPkcs1().Digest(der.UnionBlocks(Encoding.ASCII.GetBytes(secretWord), parts[0]), TPkcs1.TDigest.Md5);
+                byte[] key = new byte[8];
+                byte[] iv = new byte[8];
+                Array.Copy(k, 0, key, 0, 8);
+                Array.Copy(k, 8, iv, 0, 8);
+                ICryptoTransform dec = new DESCryptoServiceProvider().CreateDecryptor(key, iv);
+                byte[] privateKeyInfo = dec.TransformFinalBlock(parts[1], 0, parts[1].Length);
+
+                // PrivateKeyInfo: version, AlgorithmIdentifier, privateKey
+                byte[] version, algorithm, privateKey;
+                der.Separate2Block(der.DecodeItem(privateKeyInfo), out version, out privateKey);
+                der.Separate2Block(privateKey, out algorithm, out privateKey);
+                if (!der.CompareArray(algorithm, RSAKeyEx))
+                    return null;
+                // RSAPrivateKey: version, modulus, publicExponent, privateExponent, prime1, prime2, exponent1, exponent2, coefficient
+                byte[] items = der.DecodeItem(der.DecodeItem(privateKey));
+                byte[][] values = new byte[9][];
+                for (int i = 0; i < values.Length; i++)
+                {
+                    der.Separate2Block(items, out values[i], out items);
+                    values[i] = der.DecodeItem(values[i]);
+                }
+                int size = Unsigned(values[1], 0).Length;
+                RSAParameters RSAParams = new RSAParameters();
+                RSAParams.Modulus = Unsigned(values[1], size);
+                RSAParams.Exponent = Unsigned(values[2], 0);
+                RSAParams.D = Unsigned(values[3], size);
+                RSAParams.P = Unsigned(values[4], size / 2);
+                RSAParams.Q = Unsigned(values[5], size / 2);
+                RSAParams.DP = Unsigned(values[6], size / 2);
+                RSAParams.DQ = Unsigned(values[7], size / 2);
+                RSAParams.InverseQ = Unsigned(values[8], size / 2);
+                RSACryptoServiceProvider rsa = new RSACryptoServiceProvider();
+                rsa.ImportParameters(RSAParams);
+                return rsa;
+            }
+            catch
+            {
+                return null;
+            }
+        }
+        /// <summary>
+        /// DER integer without its sign bytes, left padded with zeros to size bytes (0: no padding)
+        /// </summary>
+        static byte[] Unsigned(byte[] integer, int size)
+        {
+            int start = 0;
+            while (start < integer.Length - 1 && integer[start] == 0)
+                start++;
+            int length = integer.Length - start;
+            byte[] value = new byte[Math.Max(size, length)];
+            Array.Copy(integer, start, value, value.Length - length, length);
+            return value;
+        }
         //Leer la informacion de un requerimiento
         /// <summary>
         /// Read the request information

@@ -151,7 +151,7 @@ namespace GenRequest
 				return false;
 			
 			//------ Verificamos la nomenclatura de la contraseña
-			string letters = "abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVXYZñÑ";
+			string letters = "abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZñÑ";
 			string digits = "0123456789";
 			bool isLetter = false;
 			bool isDigit = false;
