@@ -386,7 +386,7 @@ namespace TWindows
 	        try
 	        {
                 Microsoft.Win32.Registry.LocalMachine.CreateSubKey( regPath).SetValue( name, val );
-
+		        return true;
 	        }
 	        catch {}
 	        return false;
