@@ -57,9 +57,15 @@ namespace Security.Tests
 		/// <summary>Runs a handler of FMain, with the answers queued for the dialogs it opens.</summary>
 		public void Click( string handler, params Action<Form>[] dialogs )
 		{
+			Do( () => Invoke( handler, Form, null ), dialogs );
+		}
+
+		/// <summary>Does what a user does, with the answers queued for the dialogs it opens.</summary>
+		public void Do( Action action, params Action<Form>[] dialogs )
+		{
 			foreach ( Action<Form> answer in dialogs )
 				answers.Enqueue( answer );
-			Invoke( handler, Form, null );
+			action();
 			Assert.Empty( answers );
 		}
 

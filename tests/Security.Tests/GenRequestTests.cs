@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
@@ -30,6 +31,25 @@ namespace Security.Tests
 				d.Click( "linkLabel20_LinkClicked" );
 				Assert.True( d.Shows( "TPanelAbout" ) );
 				Assert.False( d.Shows( "linkLabel15" ) );
+			}
+		}
+
+		[Theory]
+		[InlineData( "BPanelLogoCancel" )]
+		[InlineData( "BPanelDataBack" )]
+		[InlineData( "linkLabel8" )]
+		public void CancelAsksAndCloses( string link )
+		{
+			using ( Driver d = new Driver() )
+			{
+				LinkLabel cancel = d.Get<LinkLabel>( link );
+				MethodInfo click = typeof( LinkLabel ).GetMethod( "OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic );
+				Action<Form> no = dialog => dialog.DialogResult = DialogResult.No;
+				d.Do( () => click.Invoke( cancel, new object[] { new LinkLabelLinkClickedEventArgs( cancel.Links[0] ) } ), no );
+				Assert.True( d.Form.Visible );
+				d.Do( () => click.Invoke( cancel, new object[] { new LinkLabelLinkClickedEventArgs( cancel.Links[0] ) } ), d.Message() );
+				Assert.Equal( "Realmente desea cancelar ?", d.Messages[0] );
+				Assert.False( d.Form.Visible );
 			}
 		}
 
