@@ -367,14 +367,20 @@ namespace GenRequest
 		}
 #endif
 		/// <summary>
+		/// Paneles del asistente, del menú principal al último paso
+		/// </summary>
+		private System.Windows.Forms.Control[] Steps()
+		{
+			return new System.Windows.Forms.Control[] {this.linkLabel15,this.TPanelLogo,this.TPanelData,this.TPanelPrivate,this.TPanelEnd,
+				this.TPanelPkcs121,this.TPanelPkcs122,this.TPanelAbout,this.TRenovationInformation,this.TRenovationLoadData,
+				this.TRenovationGenerate,this.TRenovationFinish};
+		}
+		/// <summary>
 		/// Muestra un solo panel del asistente y oculta los demás
 		/// </summary>
 		private void ShowStep(System.Windows.Forms.Control step)
 		{
-			System.Windows.Forms.Control[] steps={this.linkLabel15,this.TPanelLogo,this.TPanelData,this.TPanelPrivate,this.TPanelEnd,
-				this.TPanelPkcs121,this.TPanelPkcs122,this.TPanelAbout,this.TRenovationInformation,this.TRenovationLoadData,
-				this.TRenovationGenerate,this.TRenovationFinish};
-			foreach (System.Windows.Forms.Control control in steps)
+			foreach (System.Windows.Forms.Control control in Steps())
 				control.Visible=control==step;
 		}
 		/// <summary>
@@ -395,18 +401,8 @@ namespace GenRequest
 		/// </summary>
 		private void FMain_Load(object sender, System.EventArgs e)
 		{
-			this.linkLabel15.Dock=DockStyle.Fill;
-			this.TPanelLogo.Dock=DockStyle.Fill;
-			this.TPanelData.Dock=DockStyle.Fill;
-			this.TPanelPrivate.Dock=DockStyle.Fill;
-			this.TPanelEnd.Dock=DockStyle.Fill;
-			this.TPanelPkcs121.Dock=DockStyle.Fill;
-			this.TPanelPkcs122.Dock=DockStyle.Fill;
-			this.TPanelAbout.Dock=DockStyle.Fill;
-			this.TRenovationInformation.Dock=DockStyle.Fill;
-			this.TRenovationLoadData.Dock=DockStyle.Fill;
-			this.TRenovationGenerate.Dock=DockStyle.Fill;
-			this.TRenovationFinish.Dock=DockStyle.Fill;
+			foreach (System.Windows.Forms.Control step in Steps())
+				step.Dock=DockStyle.Fill;
 			ShowStep(this.linkLabel15);
 		}
 		private void linkLabel20_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
