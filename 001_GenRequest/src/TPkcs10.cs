@@ -586,9 +586,9 @@ namespace GenRequest
                     der.Separate2Block(items, out values[i], out items);
                     values[i] = der.DecodeItem(values[i]);
                 }
-                int size = Unsigned(values[1], 0).Length;
                 RSAParameters RSAParams = new RSAParameters();
-                RSAParams.Modulus = Unsigned(values[1], size);
+                RSAParams.Modulus = Unsigned(values[1], 0);
+                int size = RSAParams.Modulus.Length;
                 RSAParams.Exponent = Unsigned(values[2], 0);
                 RSAParams.D = Unsigned(values[3], size);
                 RSAParams.P = Unsigned(values[4], size / 2);
