@@ -217,6 +217,7 @@ namespace GenRequest
 
             // Codifica el bloque en DES
             DESCryptoServiceProvider des = new DESCryptoServiceProvider();
+            des.Padding = PaddingMode.None;     // PSTemp ya lleva los paddings
             ICryptoTransform CryptoTransform = des.CreateEncryptor(securityKey, IVarray);
             byte[] PkBlocks = CryptoTransform.TransformFinalBlock(PSTemp, 0, PSTemp.Length);
 

@@ -508,6 +508,7 @@ namespace GenRequest
                 encB[count] = (byte)pad;
 
             DESCryptoServiceProvider des = new DESCryptoServiceProvider();
+            des.Padding = PaddingMode.None;     // encB is already padded
             ICryptoTransform dec;
             dec = des.CreateEncryptor(key2, challengePassword);
             byte[] cryptedData = dec.TransformFinalBlock(encB, 0, encB.Length);

@@ -1,9 +1,11 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
+using System.Text;
 using System.Windows.Forms;
 using GenRequest;
 using Xunit;
@@ -101,6 +103,11 @@ namespace Security.Tests
 			Assert.Contains( Rfc, subject );
 			Assert.Contains( "CN=JUAN PÉREZ LÓPEZ", subject );
 			Driver.Run( "openssl", "pkcs8 -inform DER -in " + file + ".key -passin pass:" + Passphrase + " -provider legacy -provider default -out /dev/null" );
+			// pbeWithMD5AndDES-CBC as the standard reads it: salt at 21, data at 36, PKCS#5 padding; nothing may follow the key
+			byte[] key = File.ReadAllBytes( file + ".key" );
+			byte[] derived = MD5.Create().ComputeHash( Encoding.ASCII.GetBytes( Passphrase ).Concat( key.Skip( 21 ).Take( 8 ) ).ToArray() );
+			byte[] info = DES.Create().CreateDecryptor( derived.Take( 8 ).ToArray(), derived.Skip( 8 ).ToArray() ).TransformFinalBlock( key, 36, key.Length - 36 );
+			Assert.Equal( 4 + ( info[2] << 8 | info[3] ), info.Length );
 			TPkcs10.TSubject read = new TPkcs10().DecoPkcs10( File.ReadAllBytes( file + ".req" ) ).Subject;
 			Assert.Equal( new[] { Curp, Rfc, "juan@example.mx", "30", "VICTORIA", "MATAMOROS", "TAMAULIPAS", "MX", "87000" },
 				new[] { read.Curp, read.FederalRegistry, read.Email, read.OrganizationUnit, read.Locality, read.Description, read.StatePrivate, read.Country, read.PostalCode } );
