@@ -159,7 +159,11 @@ namespace GenRequest
 						return ;
 					}
 					//guardar las llaves privadas en archivo en ese directorio seleccionado
-					v.SaveFile(Browser.SelectedPath+"\\Renovacion_"+CURP+".key",Request.PrivateKey);
+					if (!v.SaveFile(Browser.SelectedPath+"\\Renovacion_"+CURP+".key",Request.PrivateKey))
+					{
+						Warning("No se pudieron guardar los archivos en "+Browser.SelectedPath,this.TRenovationPrivatePassword);
+						return ;
+					}
 					this.linkLabel46.Text=String.Format("Se ha presentado un error al obtener el certificado digital de {0}.\nPor favor verifique con su agente certificador para obtener su certificado",CURP);
 					return ;
 				}
@@ -175,8 +179,12 @@ namespace GenRequest
 						Cursor=Cursors.Default;
 						return ;
 					}
-					v.SaveFile(Browser.SelectedPath+"\\Renovacion_"+CURP+".key",Request.PrivateKey);
-					v.SaveFile(Browser.SelectedPath+"\\Renovacion_"+CURP+".cer",System.Convert.FromBase64String(Response.bas64Certificate));
+					if (!v.SaveFile(Browser.SelectedPath+"\\Renovacion_"+CURP+".key",Request.PrivateKey) ||
+						!v.SaveFile(Browser.SelectedPath+"\\Renovacion_"+CURP+".cer",System.Convert.FromBase64String(Response.bas64Certificate)))
+					{
+						Warning("No se pudieron guardar los archivos en "+Browser.SelectedPath,this.TRenovationPrivatePassword);
+						return ;
+					}
 					this.linkLabel46.Text=String.Format("Una solicitud a nombre de {0}, se ha generado satisfactoriamente\nSeleccione Verificación y creación de archivo electrónica avanda para unir su par de llaves",CURP);
 					Cursor=Cursors.Default;
 				}
@@ -223,7 +231,11 @@ namespace GenRequest
 					return ;
 				}
 				//guardar certificado
-				v.SaveFile(Browser.SelectedPath+"\\Renovacion_"+CURP+".cer",System.Convert.FromBase64String(Response.bas64Certificate));
+				if (!v.SaveFile(Browser.SelectedPath+"\\Renovacion_"+CURP+".cer",System.Convert.FromBase64String(Response.bas64Certificate)))
+				{
+					Warning("No se pudieron guardar los archivos en "+Browser.SelectedPath,this.TRenovationPfx);
+					return ;
+				}
 				this.linkLabel46.Text=String.Format("Un certificado a nombre de {0}, se ha generado satisfactoriamente. Seleccione Verificacion y creacion de archivo electrónica avanda para unir su par de llaves",CURP);
 				Cursor=Cursors.Default;
 			}
@@ -612,7 +624,11 @@ namespace GenRequest
 			byte[] Pdf=v.SavePdfReport(Information.ToString());
 			Pdf=v.SavePdfUnderScoreReport(Pdf,UnderScore.ToString());
 			Pdf=v.SavePdfReport(Pdf,"SOLICITUD DE CERTIFICADO DIGITAL",40,640,572,1,true);
-			v.SaveFile(Path+".pdf",Pdf);
+			if (!v.SaveFile(Path+".pdf",Pdf))
+			{
+				Warning("No se pudieron guardar los archivos en "+Browser.SelectedPath,this.TPrivateSecret);
+				return ;
+			}
 			Cursor=Cursors.Default;
 			ShowStep(this.TPanelEnd);
 		}
@@ -700,7 +716,11 @@ namespace GenRequest
 			if (Browser.ShowDialog(this)==DialogResult.Cancel)
 				return ;
 			System.String File=Browser.SelectedPath+"\\"+new TPkcs10.TSubject(Certificate.SubjectName.RawData).Curp+".pfx";
-			v.SaveFile(File,Pfx);
+			if (!v.SaveFile(File,Pfx))
+			{
+				Warning("No se pudieron guardar los archivos en "+Browser.SelectedPath,this.TPanelPkcs122Secret);
+				return ;
+			}
 			MessageBox.Show(this,
 				"Su archivo de firma electrónica avanzada se guardó en "+File,
 				this.AppName,

@@ -38,17 +38,20 @@ namespace GenRequest
 			return nvcCad;
 		}//Fin Método BinToHex
 
-		public void SaveFile( string fileName, byte[] buffer )
+		public bool SaveFile( string fileName, byte[] buffer )
 		{
 			try{
 				
-				System.IO.FileStream fs = new System.IO.FileStream( fileName, System.IO.FileMode.Create, System.IO.FileAccess.Write );
-				// Any error, including a null buffer, is swallowed, and the file may already have
-				// been created or truncated by then.
-				fs.Write( buffer, 0, buffer.Length );
-				fs.Close();
+				using( System.IO.FileStream fs = new System.IO.FileStream( fileName, System.IO.FileMode.Create, System.IO.FileAccess.Write ) ){
+					// Any error, including a null buffer, gives false, and the file may already have
+					// been created or truncated by then.
+					fs.Write( buffer, 0, buffer.Length );
+					fs.Close();
+				}
 			}catch{
+				return false;
 			}
+			return true;
 		}//FIN Método SaveFile		
 
 		public byte[] GetFile( string fileName )

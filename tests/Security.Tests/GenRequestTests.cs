@@ -224,6 +224,10 @@ namespace Security.Tests
 				Assert.Equal( new[] { "El archivo seleccionado no contiene una llave privada cifrada", "La llave privada no corresponde al certificado",
 					"La frase de seguridad no corresponde a la llave privada" }, d.Messages );
 				d.Set( "TPanelPkcs122Secret", Passphrase );
+				string missing = Path.Combine( folder, "missing" );
+				d.Click( "BPkcs122Ok_LinkClicked", Driver.Folder( missing ), d.Message() );
+				Assert.Equal( "No se pudieron guardar los archivos en " + missing, d.Messages[3] );
+				Assert.True( d.Shows( "TPanelPkcs122" ) );
 				d.Click( "BPkcs122Ok_LinkClicked", Driver.Folder( folder ), d.Message() );
 				Assert.True( d.Shows( "linkLabel15" ) );
 			}
