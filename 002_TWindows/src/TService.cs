@@ -411,6 +411,7 @@ namespace TWindows
                     Microsoft.Win32.Registry.LocalMachine.CreateSubKey( regPath ).SetValue( name, val );
                 if ( regKind == TService.RegKind.User  ) 
                     Microsoft.Win32.Registry.CurrentUser.CreateSubKey( regPath ).SetValue( name, val );
+		        return name;
 	        }
 	        catch { }
 	        return "";

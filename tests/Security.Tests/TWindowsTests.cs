@@ -43,7 +43,7 @@ namespace Security.Tests
 			Assert.True( service.SetString( RegPath, "ByPath", "by path" ) );
 			Assert.Equal( "Plain", service.SetString( "Plain", "plain" ) );
 			Assert.Equal( "Secret", service.SetString( "Secret", "secret value", password ) );
-			service.SetString( TService.RegKind.User, "User", "user value" );
+			Assert.Equal( "User", service.SetString( TService.RegKind.User, "User", "user value" ) );
 			Assert.Equal( "by path", service.GetString( RegPath, "ByPath" ) );
 			Assert.Equal( "plain", service.GetString( "Plain" ) );
 			Assert.Equal( "user value", service.GetString( TService.RegKind.User, "User" ) );
