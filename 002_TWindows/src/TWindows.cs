@@ -58,6 +58,9 @@ namespace TWindows
                                                         int i,       
                                                         [MarshalAs(UnmanagedType.U4)] int flags);
 
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon( IntPtr hIcon );
+
 
         [DllImport("kernel32.dll")]
 	    private static extern int GetShortPathNameA(   string lpszLongPath,
@@ -146,7 +149,8 @@ namespace TWindows
 
 	        IntPtr hIcon		= ImageList_GetIcon( hSysImgList, shfi.iIcon, 0 );        
             
-	        Icon ico			= Icon.FromHandle( hIcon );
+	        Icon ico			= ( Icon )Icon.FromHandle( hIcon ).Clone();
+	        DestroyIcon( hIcon );
             return ico;
         }
 

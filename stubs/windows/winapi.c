@@ -6,7 +6,8 @@
  *    SERVICE_* constants (no program is really run);
  *  - GetShortPathNameA copying the path;
  *  - SHGetFileInfo giving an icon index by the file's kind, and an image-list handle;
- *  - ImageList_GetIcon drawing a 16x16 libgdiplus bitmap, which is what Mono takes as an HICON;
+ *  - ImageList_GetIcon drawing a 16x16 libgdiplus bitmap, which is what Mono takes as an HICON, and
+ *    DestroyIcon freeing it;
  *  - SendMessage and ReleaseCapture, which have no window system to talk to here and do nothing.
  */
 #include <stdint.h>
@@ -180,6 +181,13 @@ void *ImageList_GetIcon(void *list, int index, unsigned int flags)
 		for (int x = 0; x < 16; x++)
 			GdipBitmapSetPixel(bitmap, x, y, x < 2 || x > 13 || y < 1 || y > 14 ? 0 : x > 9 && y < 5 ? 0xFFFFFFFF : colours[index]);
 	return bitmap;
+}
+
+int GdipDisposeImage(void *image);
+
+int DestroyIcon(void *icon)
+{
+	return icon != 0 && GdipDisposeImage(icon) == 0;
 }
 
 int SendMessage(void *window, int message, int wParam, intptr_t lParam)
