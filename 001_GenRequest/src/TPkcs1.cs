@@ -32,7 +32,9 @@ namespace GenRequest
 
 				CspParameters csp = new CspParameters();
 				csp.KeyContainerName = Key.CspKeyContainerInfo.KeyContainerName;
-				csp.KeyNumber = 1;
+				csp.KeyNumber = (int)Key.CspKeyContainerInfo.KeyNumber;
+				csp.ProviderName = Key.CspKeyContainerInfo.ProviderName;
+				csp.ProviderType = Key.CspKeyContainerInfo.ProviderType;
 
 				string hash = "";
 				if (digest.Length == 16)
