@@ -322,6 +322,16 @@ namespace GenRequest
                     buffer[i] = 0xF3;
                 else if (str[i] == 'ú')
                     buffer[i] = 0xFA;
+                else if (str[i] == 'Á')
+                    buffer[i] = 0xC1;
+                else if (str[i] == 'É')
+                    buffer[i] = 0xC9;
+                else if (str[i] == 'Í')
+                    buffer[i] = 0xCD;
+                else if (str[i] == 'Ó')
+                    buffer[i] = 0xD3;
+                else if (str[i] == 'Ú')
+                    buffer[i] = 0xDA;
                 else if (str[i] == 'ñ')
                     buffer[i] = 0xF1;
                 else if (str[i] == 'Ñ')

@@ -377,6 +377,16 @@ namespace GenRequest
                     buffer1[i] = 243;
                 else if (str[i] == 'ú')
                     buffer1[i] = 250;
+                else if (str[i] == 'Á')
+                    buffer1[i] = 193;
+                else if (str[i] == 'É')
+                    buffer1[i] = 201;
+                else if (str[i] == 'Í')
+                    buffer1[i] = 205;
+                else if (str[i] == 'Ó')
+                    buffer1[i] = 211;
+                else if (str[i] == 'Ú')
+                    buffer1[i] = 218;
                 else if (str[i] == 'ñ')
                     buffer1[i] = 241;
                 else if (str[i] == 'Ñ')

@@ -162,6 +162,13 @@ namespace Security.Tests
 		}
 
 		[Fact]
+		public void StringToBytesGivesLatin1ForAccentedCapitals()
+		{
+			string name = "ÁLVAREZ PÉREZ ÍÑIGO ÓSCAR ÚRSULA";
+			Assert.Equal( Encoding.GetEncoding( 28591 ).GetBytes( name ), TPkcs10.StringToBytes( name ) );
+		}
+
+		[Fact]
 		public void TypingIsFilteredAndMunicipalitiesComeFromTheList()
 		{
 			using ( Driver d = new Driver() )
