@@ -33,7 +33,7 @@ namespace GenRequest
         public Byte[] PEM2Bin(string pemCert)
         {
             int pos;
-            pos = pemCert.IndexOf("M", 0, 50);
+            pos = pemCert.IndexOf("M", 0, Math.Min(50, pemCert.Length));
             if (pos == -1)
             {
                 return null;

@@ -65,6 +65,7 @@ namespace GenRequest
                 Array.Reverse(binSerial);
                 
                 // Convierte a String
+                serial = "";
                 for (int j = 0; j < binSerial.Length; j++)
                     serial = serial + String.Format("{0}", (char)binSerial[j]);
 

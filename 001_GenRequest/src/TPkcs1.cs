@@ -357,6 +357,8 @@ namespace GenRequest
 				pos = 4;
 			else
 				pos = -1;
+			if (pos == -1)
+				return -3;
 
 
 			RSACryptoServiceProvider Key = (RSACryptoServiceProvider)instance.PublicKey.Key;
@@ -405,39 +407,42 @@ namespace GenRequest
 
 			byte[] buff = null;
 			
-			if (digest == TDigest.Md5)
-			{//MD5
-				MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
-				buff = md5.ComputeHash(file);
-			}//MD5
-			else if (digest == TDigest.Sha1)
-			{//SHA1
-				SHA1CryptoServiceProvider sha1 = new SHA1CryptoServiceProvider();
-				buff = sha1.ComputeHash(file);
-			}//SHA1
-			else if (digest == TDigest.Sha2 || digest == TDigest.Sha256)
-			{//SHA2
-				SHA256Managed sha2 = new SHA256Managed();
-				buff = sha2.ComputeHash(file);
-			}//SHA2
-			else if (digest == TDigest.Sha384)
-			{//SHA2
-				SHA384Managed sha2 = new SHA384Managed();
-				buff = sha2.ComputeHash(file);
-			}//SHA2
-			else if (digest == TDigest.Sha512)
-			{//SHA2
-				SHA512Managed sha2 = new SHA512Managed();
-				buff = sha2.ComputeHash(file);
-			}//SHA2
+			using (file)
+			{//using
+				if (digest == TDigest.Md5)
+				{//MD5
+					MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
+					buff = md5.ComputeHash(file);
+				}//MD5
+				else if (digest == TDigest.Sha1)
+				{//SHA1
+					SHA1CryptoServiceProvider sha1 = new SHA1CryptoServiceProvider();
+					buff = sha1.ComputeHash(file);
+				}//SHA1
+				else if (digest == TDigest.Sha2 || digest == TDigest.Sha256)
+				{//SHA2
+					SHA256Managed sha2 = new SHA256Managed();
+					buff = sha2.ComputeHash(file);
+				}//SHA2
+				else if (digest == TDigest.Sha384)
+				{//SHA2
+					SHA384Managed sha2 = new SHA384Managed();
+					buff = sha2.ComputeHash(file);
+				}//SHA2
+				else if (digest == TDigest.Sha512)
+				{//SHA2
+					SHA512Managed sha2 = new SHA512Managed();
+					buff = sha2.ComputeHash(file);
+				}//SHA2
 
-			//Cierra el archivo
-			try
-			{//try
-				file.Close();
-			}//try
-			catch
-			{}
+				//Cierra el archivo
+				try
+				{//try
+					file.Close();
+				}//try
+				catch
+				{}
+			}//using
 
 			return buff;
 		}//Digest

@@ -271,6 +271,8 @@ namespace GenRequest
             bloqs = 1;
             if (oid[0] >= 80)
                 bloqs = 2;
+            else if (oid[0] < 40)
+                bloqs = 0;
             
             // Add first oid 
             int first_oid = (int)oid[0] - 40 * bloqs;
@@ -280,7 +282,7 @@ namespace GenRequest
             while (loop < oid.Length)
             {
                 // three bloqs followers ???
-                if (oid[loop] > 128 && oid[loop + 1] > 128)
+                if (oid[loop] >= 128 && oid[loop + 1] >= 128)
                 {
                     int num1;
                     num1 = (oid[loop] - 128) * 128 * 128 + (oid[loop + 1] - 128) * 128 + oid[loop + 2];
@@ -288,7 +290,7 @@ namespace GenRequest
                     loop += 3;
                 }
                 // two bloqs followers ???
-                else if (oid[loop] > 128)
+                else if (oid[loop] >= 128)
                 {
                     int num1;
                     num1 = (oid[loop] - 128) * 128 + oid[loop + 1];
@@ -321,7 +323,7 @@ namespace GenRequest
                 int len = int.Parse(list[i]);
                 ArrayList array2 = new ArrayList();
                 int cc = 0;
-                while (len != 0)
+                while (true)
                 {
                     if (cc == 0)
                         array2.Insert(0, (len & 0x7f));
