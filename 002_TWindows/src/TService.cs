@@ -223,6 +223,8 @@ namespace TWindows
                         if ( stat.dwCurrentState != SERVICE_START_PENDING ) break;
                 }
             }       
+            else
+                QueryServiceStatus( hService, out stat );
 
             CloseServiceHandle( hService );
             CloseServiceHandle( hSCM );
@@ -339,7 +341,7 @@ namespace TWindows
 	        RC2CryptoServiceProvider rd = new RC2CryptoServiceProvider();
 	        ICryptoTransform de         = rd.CreateDecryptor( password, password );
 
-            return Encoding.ASCII.GetString( de.TransformFinalBlock( dbyt,0,dbyt.Length ) ); ;
+            return Encoding.UTF8.GetString( de.TransformFinalBlock( dbyt,0,dbyt.Length ) ); ;
         }       
 
         public string GetString( RegKind regKind, string name )
@@ -364,7 +366,7 @@ namespace TWindows
 
 	        if( name=="" || password == null ) return "";
 	        if ( value=="" ) return SetString( name, value );
-	        byte[] str=Encoding.ASCII.GetBytes( value );
+	        byte[] str=Encoding.UTF8.GetBytes( value );
 
 	        RC2CryptoServiceProvider rd = new RC2CryptoServiceProvider();
 	        ICryptoTransform de         = rd.CreateEncryptor( password, password );
@@ -451,12 +453,14 @@ namespace TWindows
         {
 	        try
 	        {
-		        StreamWriter sw = new StreamWriter( pathLog, true, Encoding.ASCII );
-		        DateTime fecha  = DateTime.Now;
-		        sw.WriteLine( "{0}/{1}/{2}-{3}:{4}:{5}", fecha.Day, fecha.Month, fecha.Year, fecha.Hour, fecha.Minute, fecha.Second );
-		        sw.WriteLine( str );
-		        sw.WriteLine( "-o-" );
-		        sw.Close();		
+		        using ( StreamWriter sw = new StreamWriter( pathLog, true, Encoding.ASCII ) )
+		        {
+			        DateTime fecha  = DateTime.Now;
+			        sw.WriteLine( "{0}/{1}/{2}-{3}:{4}:{5}", fecha.Day, fecha.Month, fecha.Year, fecha.Hour, fecha.Minute, fecha.Second );
+			        sw.WriteLine( str );
+			        sw.WriteLine( "-o-" );
+			        sw.Close();		
+		        }
 	        }
 	        catch{}
         }

@@ -172,7 +172,7 @@ namespace TWindows
 		        }
 	        }
             Graphics g = frm.CreateGraphics();
-            reg.GetHrgn( g );
+            reg.ReleaseHrgn( reg.GetHrgn( g ) );
             g.Dispose();
 	        frm.Region = ( reg );
         }            
