@@ -38,13 +38,13 @@ namespace GenRequest
             PrivateKey = GetPrivateKey(RSAParams, Encoding.ASCII.GetBytes(secretWord));
             XmlPrivateKey = RSA.ToXmlString(true);
             
-            byte[] b1 = EncodeOids(oidData);
-            byte[] b2 = EncodeChallengePassword(challengePassword);
+            byte[] binSubject = EncodeOids(oidData);
+            byte[] binChallengePassword = EncodeChallengePassword(challengePassword);
 
-            Compendio = CreateCompendio(b1, PublicKey, b2);
+            Compendio = CreateCompendio(binSubject, PublicKey, binChallengePassword);
 
-            byte[] b4 = SignData(kindSign, Compendio);
-            Requerimient = CreateRequeriment(kindSign, Compendio, b4);
+            byte[] signCompendio = SignData(kindSign, Compendio);
+            Requerimient = CreateRequeriment(kindSign, Compendio, signCompendio);
         }
         /// <summary>
         /// Loads requirement and regenerates, with oids contained info of Subject
@@ -93,13 +93,12 @@ namespace GenRequest
             PublicKey = GetPublicKey(RSAParams.Modulus, RSAParams.Exponent);
             PrivateKey = GetPrivateKey(RSAParams, Encoding.ASCII.GetBytes(secretWord));
 
-            byte[] b1 = subject;
-            byte[] b2 = EncodeChallengePassword(challengePassword);
+            byte[] binChallengePassword = EncodeChallengePassword(challengePassword);
 
-            Compendio = CreateCompendio(b1, PublicKey, b2);
+            Compendio = CreateCompendio(subject, PublicKey, binChallengePassword);
 
-            byte[] b4 = SignData(kindSign, Compendio);
-            Requerimient = CreateRequeriment(kindSign, Compendio, b4);
+            byte[] signCompendio = SignData(kindSign, Compendio);
+            Requerimient = CreateRequeriment(kindSign, Compendio, signCompendio);
         }
 
         /// <summary>
@@ -112,16 +111,16 @@ namespace GenRequest
         public TPkcs10(byte[] subject, byte[] challengePassword, byte[] module, byte[] exponent)
         {
             PublicKey = GetPublicKey(module, exponent);
-            byte[] b3 = EncodeChallengePassword(challengePassword);
+            byte[] binChallengePassword = EncodeChallengePassword(challengePassword);
 
-            Compendio = CreateCompendio(subject, PublicKey, b3);
+            Compendio = CreateCompendio(subject, PublicKey, binChallengePassword);
         }
         public TPkcs10(byte[] subject, byte[] challengePassword, byte[] publicKey)
         {
             PublicKey = publicKey;
-            byte[] b3 = EncodeChallengePassword(challengePassword);
+            byte[] binChallengePassword = EncodeChallengePassword(challengePassword);
 
-            Compendio = CreateCompendio(subject, PublicKey, b3);
+            Compendio = CreateCompendio(subject, PublicKey, binChallengePassword);
         }
         public void SetForceSign(byte kindSign, byte[] CompendioSigned)
         {
@@ -213,7 +212,7 @@ namespace GenRequest
         public byte[] EncodeOids(OidData[] oidData)
         {
             TDer der = new TDer();
-            byte[] tmp = new byte[0];
+            byte[] oidItems = new byte[0];
 
             for (int i = 0; i < oidData.Length; i++)
             {
@@ -234,14 +233,14 @@ namespace GenRequest
                     kData = 0x03;   // Bit String
                 }
 
-                byte[] b1 = der.EncodeItem(kData, (byte)(kData == 0x03 ? 1 : 0), data);
-                byte[] b2 = der.EncodeItem(0x06, 0x00, GetBinName(oidData[i].Oid));
+                byte[] binData = der.EncodeItem(kData, (byte)(kData == 0x03 ? 1 : 0), data);
+                byte[] binOid = der.EncodeItem(0x06, 0x00, GetBinName(oidData[i].Oid));
 
-                byte[] b3 = der.EncodeUnionBlocks(0x30, b2, b1);
-                byte[] b4 = der.EncodeItem(0x31, 0x00, b3);
-                tmp = der.UnionBlocks(tmp, b4);
+                byte[] unionData = der.EncodeUnionBlocks(0x30, binOid, binData);
+                byte[] encodeDataItem = der.EncodeItem(0x31, 0x00, unionData);
+                oidItems = der.UnionBlocks(oidItems, encodeDataItem);
             }
-            return der.EncodeItem(0x30, 0x00, tmp);
+            return der.EncodeItem(0x30, 0x00, oidItems);
         }
         /// <summary>
         /// Create request
@@ -284,17 +283,17 @@ namespace GenRequest
                 // three bloqs followers ???
                 if (oid[loop] >= 128 && oid[loop + 1] >= 128)
                 {
-                    int num1;
-                    num1 = (oid[loop] - 128) * 128 * 128 + (oid[loop + 1] - 128) * 128 + oid[loop + 2];
-                    strOid += string.Format("{0} ", num1);
+                    int arc;
+                    arc = (oid[loop] - 128) * 128 * 128 + (oid[loop + 1] - 128) * 128 + oid[loop + 2];
+                    strOid += string.Format("{0} ", arc);
                     loop += 3;
                 }
                 // two bloqs followers ???
                 else if (oid[loop] >= 128)
                 {
-                    int num1;
-                    num1 = (oid[loop] - 128) * 128 + oid[loop + 1];
-                    strOid += string.Format("{0} ", num1);
+                    int arc;
+                    arc = (oid[loop] - 128) * 128 + oid[loop + 1];
+                    strOid += string.Format("{0} ", arc);
                     loop += 2;
                 }
                 // normal number
@@ -320,21 +319,21 @@ namespace GenRequest
 
             for (int i = 2; i < list.Length; i++)
             {
-                int len = int.Parse(list[i]);
-                ArrayList array2 = new ArrayList();
-                int cc = 0;
+                int arc = int.Parse(list[i]);
+                ArrayList arcBytes = new ArrayList();
+                int count = 0;
                 while (true)
                 {
-                    if (cc == 0)
-                        array2.Insert(0, (len & 0x7f));
+                    if (count == 0)
+                        arcBytes.Insert(0, (arc & 0x7f));
                     else
-                        array2.Insert(0, ((len & 0x7f) + 128));
-                    len >>= 7;
-                    if (len == 0)
+                        arcBytes.Insert(0, ((arc & 0x7f) + 128));
+                    arc >>= 7;
+                    if (arc == 0)
                         break;
-                    cc++;
+                    count++;
                 }
-                array.AddRange(array2);
+                array.AddRange(arcBytes);
             }
             byte[] bytes = new byte[array.Count];
             for (int i = 0; i < bytes.Length; i++)
@@ -342,13 +341,13 @@ namespace GenRequest
             return bytes;
         }
         /// <summary>
-        /// scans the conditions to determine if it is necessary to use the type RWString
+        /// scans the conditions to determine if it is necessary to use the type PrintableString
         /// </summary>
         /// <param name="data"></param>
         /// <returns></returns>
         public byte GetKindData(byte[] data)
         {
-            byte ch = 0x13; // RWString
+            byte ch = 0x13; // PrintableString
             for (int i = 0; i < data.Length; i++)
             {
                 if (data[i] >= 0 && data[i] <= 0x1F)
@@ -366,35 +365,35 @@ namespace GenRequest
         }
         public static byte[] StringToBytes(string str)
         {
-            byte[] buffer1 = Encoding.ASCII.GetBytes(str);
+            byte[] buffer = Encoding.ASCII.GetBytes(str);
             for (int i = 0; i < str.Length; i++)
             {
                 if (str[i] == 'á')
-                    buffer1[i] = 225;
+                    buffer[i] = 225;
                 else if (str[i] == 'é')
-                    buffer1[i] = 233;
+                    buffer[i] = 233;
                 else if (str[i] == 'í')
-                    buffer1[i] = 237;
+                    buffer[i] = 237;
                 else if (str[i] == 'ó')
-                    buffer1[i] = 243;
+                    buffer[i] = 243;
                 else if (str[i] == 'ú')
-                    buffer1[i] = 250;
+                    buffer[i] = 250;
                 else if (str[i] == 'Á')
-                    buffer1[i] = 193;
+                    buffer[i] = 193;
                 else if (str[i] == 'É')
-                    buffer1[i] = 201;
+                    buffer[i] = 201;
                 else if (str[i] == 'Í')
-                    buffer1[i] = 205;
+                    buffer[i] = 205;
                 else if (str[i] == 'Ó')
-                    buffer1[i] = 211;
+                    buffer[i] = 211;
                 else if (str[i] == 'Ú')
-                    buffer1[i] = 218;
+                    buffer[i] = 218;
                 else if (str[i] == 'ñ')
-                    buffer1[i] = 241;
+                    buffer[i] = 241;
                 else if (str[i] == 'Ñ')
-                    buffer1[i] = 209;
+                    buffer[i] = 209;
             }
-            return buffer1;
+            return buffer;
         }
         /// <summary>
         /// get X509 certificate key of a pair
@@ -405,11 +404,11 @@ namespace GenRequest
         byte[] GetPublicKey(byte[] module, byte[] exponent)
         {
             TDer der = new TDer();
-            byte[] b1 = der.EncodeInteger(0x02, module);
-            byte[] b2 = der.EncodeInteger(0x02, exponent);
-            byte[] b3 = der.EncodeUnionBlocks(0x30, b1, b2);
-            b3 = der.EncodeItem(0x03, 0x01, b3);
-            return der.EncodeUnionBlocks(0x30, RSAKeyEx, b3); 
+            byte[] binModule = der.EncodeInteger(0x02, module);
+            byte[] binExponent = der.EncodeInteger(0x02, exponent);
+            byte[] binPublicKey = der.EncodeUnionBlocks(0x30, binModule, binExponent);
+            binPublicKey = der.EncodeItem(0x03, 0x01, binPublicKey);
+            return der.EncodeUnionBlocks(0x30, RSAKeyEx, binPublicKey); 
         }
         /// <summary>
         /// Encode important info for revocation
@@ -419,10 +418,10 @@ namespace GenRequest
         byte[] EncodeChallengePassword(byte[] challengePassword)
         {
             TDer der = new TDer();
-            byte[] b1 = der.EncodeItem(0x13, 0x00, challengePassword);	// RWString
+            byte[] chalPwd = der.EncodeItem(0x13, 0x00, challengePassword);	// PrintableString
 
-            byte[] b2 = der.EncodeUnionBlocks(0x30, ChallengePasswordEx, der.EncodeItem(0x31, 0x00, b1));
-            return der.EncodeItem(0xA0, 0x00, b2);
+            byte[] unionData = der.EncodeUnionBlocks(0x30, ChallengePasswordEx, der.EncodeItem(0x31, 0x00, chalPwd));
+            return der.EncodeItem(0xA0, 0x00, unionData);
         }
         /// <summary>
         /// Generate request information as oids, subject, public key and informtion required for a certi ???
@@ -451,44 +450,44 @@ namespace GenRequest
             TDer der = new TDer();
             byte[] version = der.EncodeItem(0x02, 0x00, new byte[1]);
             // encode params
-            byte[] b1 = der.EncodeInteger(0x02, RSAParams.Modulus);
-            byte[] b2 = der.EncodeInteger(0x02, RSAParams.Exponent);
-            byte[] b3 = der.EncodeInteger(0x02, RSAParams.D);
+            byte[] eModule = der.EncodeInteger(0x02, RSAParams.Modulus);
+            byte[] ePublicExponent = der.EncodeInteger(0x02, RSAParams.Exponent);
+            byte[] eD = der.EncodeInteger(0x02, RSAParams.D);
 
-            byte[] b4 = der.EncodeInteger(0x02, RSAParams.P);
-            byte[] b5 = der.EncodeInteger(0x02, RSAParams.Q);
-            byte[] b6 = der.EncodeInteger(0x02, RSAParams.DP);
-            byte[] b7 = der.EncodeInteger(0x02, RSAParams.DQ);
-            byte[] b8 = der.EncodeInteger(0x02, RSAParams.InverseQ);
+            byte[] eP = der.EncodeInteger(0x02, RSAParams.P);
+            byte[] eQ = der.EncodeInteger(0x02, RSAParams.Q);
+            byte[] eDP = der.EncodeInteger(0x02, RSAParams.DP);
+            byte[] eDQ = der.EncodeInteger(0x02, RSAParams.DQ);
+            byte[] eiQ = der.EncodeInteger(0x02, RSAParams.InverseQ);
 
-            byte[] tmp = der.UnionBlocks(version, b1);
-            tmp = der.UnionBlocks(tmp, b2);
-            tmp = der.UnionBlocks(tmp, b3);
-            tmp = der.UnionBlocks(tmp, b4);
-            tmp = der.UnionBlocks(tmp, b5);
-            tmp = der.UnionBlocks(tmp, b6);
-            tmp = der.UnionBlocks(tmp, b7);
-            tmp = der.UnionBlocks(tmp, b8);
+            byte[] tmp = der.UnionBlocks(version, eModule);
+            tmp = der.UnionBlocks(tmp, ePublicExponent);
+            tmp = der.UnionBlocks(tmp, eD);
+            tmp = der.UnionBlocks(tmp, eP);
+            tmp = der.UnionBlocks(tmp, eQ);
+            tmp = der.UnionBlocks(tmp, eDP);
+            tmp = der.UnionBlocks(tmp, eDQ);
+            tmp = der.UnionBlocks(tmp, eiQ);
 
             // Codifica la llave privada
-            byte[] tmp2 = der.EncodeItem(0x30, 0x00, tmp);                                      // PrivateKeyInfo
-            byte[] tmp3 = der.UnionBlocks(version, RSAKeyEx);                                   // Version | AlgorithIdentifier  
-            tmp3 = der.UnionBlocks(tmp3, der.EncodeItem(0x04, 0x00, tmp2));                     // + privateKey
-            tmp3 = der.EncodeItem(0x30, 0x00, tmp3);                                            // Sequence
+            byte[] privateKey = der.EncodeItem(0x30, 0x00, tmp);                                // RSAPrivateKey
+            byte[] privateKeyInfo = der.UnionBlocks(version, RSAKeyEx);                         // Version | AlgorithIdentifier  
+            privateKeyInfo = der.UnionBlocks(privateKeyInfo, der.EncodeItem(0x04, 0x00, privateKey)); // + privateKey
+            privateKeyInfo = der.EncodeItem(0x30, 0x00, privateKeyInfo);                        // PrivateKeyInfo
 
-            byte[] tmp4 = der.UnionBlocks(wordEncrypt, tmp3);
+            byte[] bufferMd5 = der.UnionBlocks(wordEncrypt, privateKeyInfo);
 
-            TPkcs1 sha1 = new TPkcs1();
-            byte[] k1 = sha1.Digest(tmp4, TPkcs1.TDigest.Md5);
+            TPkcs1 pkcs1 = new TPkcs1();
+            byte[] hash = pkcs1.Digest(bufferMd5, TPkcs1.TDigest.Md5);
 
-            byte[] key1 = new byte[8];            // salt
-            Array.Copy(k1, 0, key1, 0, 8);
+            byte[] salt = new byte[8];
+            Array.Copy(hash, 0, salt, 0, 8);
 
-            byte[] tmp5 = der.UnionBlocks(wordEncrypt, key1);
-            byte[] k2 = sha1.Digest(tmp5, TPkcs1.TDigest.Md5);
+            byte[] saltedWord = der.UnionBlocks(wordEncrypt, salt);
+            byte[] keyHash = pkcs1.Digest(saltedWord, TPkcs1.TDigest.Md5);
 
-            byte[] key2 = new byte[8];            // DES key
-            Array.Copy(k2, 0, key2, 0, 8);
+            byte[] desKey = new byte[8];
+            Array.Copy(keyHash, 0, desKey, 0, 8);
 
             // paridad
             byte bitVer;
@@ -499,40 +498,38 @@ namespace GenRequest
                 {
                     byte mask = 0x01;
                     mask <<= j;
-                    if ((key2[i] & mask) != 0)
+                    if ((desKey[i] & mask) != 0)
                         bitVer++;
                 }
                 if (bitVer % 2 == 0)
-                    key2[i] ^= 0x01;
+                    desKey[i] ^= 0x01;
 
             }
-            byte[] challengePassword = new byte[8];
-            Array.Copy(k2, 8, challengePassword, 0, 8);
+            byte[] iv = new byte[8];
+            Array.Copy(keyHash, 8, iv, 0, 8);
 
             int count = 0;
             for (count = 0; count < 8; count++)
-                if ((tmp3.Length + count) % 8 == 0)
+                if ((privateKeyInfo.Length + count) % 8 == 0)
                     break;
             int pad = count == 0 ? 8 : count;
-            byte[] encB = new byte[tmp3.Length + pad];
-            Array.Copy(tmp3, 0, encB, 0, tmp3.Length);
-            for (count = tmp3.Length; count < encB.Length; count++)
-                encB[count] = (byte)pad;
+            byte[] padded = new byte[privateKeyInfo.Length + pad];
+            Array.Copy(privateKeyInfo, 0, padded, 0, privateKeyInfo.Length);
+            for (count = privateKeyInfo.Length; count < padded.Length; count++)
+                padded[count] = (byte)pad;
 
             DESCryptoServiceProvider des = new DESCryptoServiceProvider();
-            des.Padding = PaddingMode.None;     // encB is already padded
-            ICryptoTransform dec;
-            dec = des.CreateEncryptor(key2, challengePassword);
-            byte[] cryptedData = dec.TransformFinalBlock(encB, 0, encB.Length);
+            des.Padding = PaddingMode.None;     // padded is already padded
+            ICryptoTransform encryptor = des.CreateEncryptor(desKey, iv);
+            byte[] cryptedData = encryptor.TransformFinalBlock(padded, 0, padded.Length);
             cryptedData = der.EncodeItem(0x04, 0x00, cryptedData);
 
-            byte versionKey = 0x01;
-            byte[] versionStruct = der.EncodeItem(0x02, 0x00, new byte[] {versionKey});
-            byte[] challengeBlock = der.EncodeItem(0x04, 0x00, key1);
+            byte[] iterations = der.EncodeItem(0x02, 0x00, new byte[] {0x01});
+            byte[] saltBlock = der.EncodeItem(0x04, 0x00, salt);
 
-            byte[] tmp6 = der.EncodeUnionBlocks(0x30, challengeBlock, versionStruct);
-            tmp6 = der.EncodeUnionBlocks(0x30, RSADesCbc, tmp6);
-            return der.EncodeUnionBlocks(0x30, tmp6, cryptedData);
+            byte[] algorithm = der.EncodeUnionBlocks(0x30, saltBlock, iterations);
+            algorithm = der.EncodeUnionBlocks(0x30, RSADesCbc, algorithm);
+            return der.EncodeUnionBlocks(0x30, algorithm, cryptedData);
         }
         /// <summary>
         /// Separates an encrypted private key (pbeWithMD5AndDES-CBC) into its salt and encrypted data
@@ -653,40 +650,40 @@ namespace GenRequest
             bufferReq = der.DecodeItem(bufferReq);
             if (bufferReq.Length <= 0)
                 return pk;
-            byte[] b7;
-            der.Separate2Block(bufferReq, out b7, out bufferReq);
-            b7 = der.DecodeItem(b7);
+            byte[] compendio;
+            der.Separate2Block(bufferReq, out compendio, out bufferReq);
+            compendio = der.DecodeItem(compendio);
 
-            byte[] b8;
-            der.Separate2Block(bufferReq, out b8, out bufferReq);
-            byte[] b9 = null;
-            der.Separate2Block(bufferReq, out b9, out bufferReq);
-            byte[] b10;
-            der.Separate2Block(b7, out b10, out b7);
+            byte[] algorithm;
+            der.Separate2Block(bufferReq, out algorithm, out bufferReq);
+            byte[] signature = null;
+            der.Separate2Block(bufferReq, out signature, out bufferReq);
+            byte[] version;
+            der.Separate2Block(compendio, out version, out compendio);
       
-            byte[] b11 = null;
-            der.Separate2Block(b7, out b11, out b7);
-            pk.Subject = new TSubject(b11);
-            byte[] b12 = null;
-            der.Separate2Block(b7, out b12, out b7);
-            pk.PublicKey = b12; 
-            pk.HashPublicKey= new TPkcs1().Digest(b12, TPkcs1.TDigest.Sha1);
+            byte[] subject = null;
+            der.Separate2Block(compendio, out subject, out compendio);
+            pk.Subject = new TSubject(subject);
+            byte[] publicKey = null;
+            der.Separate2Block(compendio, out publicKey, out compendio);
+            pk.PublicKey = publicKey; 
+            pk.HashPublicKey= new TPkcs1().Digest(publicKey, TPkcs1.TDigest.Sha1);
             pk.Base64HashPublicKey = Convert.ToBase64String(pk.HashPublicKey);
             
             try
             {
                 pk.ChallengePassword = new SChallengePassword();
-                byte[] b14;
-                der.Separate2Block(b7, out b14, out b7);
+                byte[] attributes;
+                der.Separate2Block(compendio, out attributes, out compendio);
 
-                byte[] b16 = der.DecodeItem(b14);
-                if (b16.Length > 0)
+                byte[] attribute = der.DecodeItem(attributes);
+                if (attribute.Length > 0)
                 {
-                    byte[] b15 = der.DecodeItem(b16);
-                    byte[] b17, b18;
-                    der.Separate2Block(b15, out b17, out b18);
-                    if (der.CompareArray(b17, ChallengePasswordEx))
-                        pk.ChallengePassword.ChallengePasswordBin = der.DecodeItem(der.DecodeItem(b18));
+                    byte[] attributeData = der.DecodeItem(attribute);
+                    byte[] oid, values;
+                    der.Separate2Block(attributeData, out oid, out values);
+                    if (der.CompareArray(oid, ChallengePasswordEx))
+                        pk.ChallengePassword.ChallengePasswordBin = der.DecodeItem(der.DecodeItem(values));
                 }
 
                 if (bufferReq != null && bufferReq.Length <= 0)
@@ -740,50 +737,50 @@ namespace GenRequest
                 byte[] tmp = der.DecodeItem(attributeBin);
                 do
                 {
-                    byte[] b1 = null;
-                    der.Separate2Block(tmp, out b1, out tmp);
-                    if (b1.Length <= 0)
+                    byte[] item = null;
+                    der.Separate2Block(tmp, out item, out tmp);
+                    if (item.Length <= 0)
                         return;
                     do
-                        b1 = der.DecodeItem(b1);
-                    while (b1[0] != 0x06);	// buscar Oid
-                    byte[] b2 = null;
-                    byte[] b3 = null;
-                    der.Separate2Block(b1, out b2, out b3);
-                    if (b3.Length > 0)
+                        item = der.DecodeItem(item);
+                    while (item[0] != 0x06);	// buscar Oid
+                    byte[] oid = null;
+                    byte[] value = null;
+                    der.Separate2Block(item, out oid, out value);
+                    if (value.Length > 0)
                     {
                         TBase64 bs = new TBase64();
-                        string str = bs.BytesToString(b3[0], der.DecodeItem(b3));   // el valor de b3 es del tipo sintactico
+                        string str = bs.BytesToString(value[0], der.DecodeItem(value));   // value[0] es el tipo sintactico
 
-                        if (der.CompareArray(b2, TOids.CommonNameEx))
+                        if (der.CompareArray(oid, TOids.CommonNameEx))
                             CommonName = str;
-                        else if (der.CompareArray(b2, TOids.CountryNameEx))
+                        else if (der.CompareArray(oid, TOids.CountryNameEx))
                             Country = str;
-                        else if (der.CompareArray(b2, TOids.LocalityNameEx))
+                        else if (der.CompareArray(oid, TOids.LocalityNameEx))
                             Locality = str;
-                        else if (der.CompareArray(b2, TOids.StatePrivaceNameEx))
+                        else if (der.CompareArray(oid, TOids.StatePrivaceNameEx))
                             StatePrivate = str;
-                        else if (der.CompareArray(b2, TOids.OrganizationEx))
+                        else if (der.CompareArray(oid, TOids.OrganizationEx))
                             Organization = str;
-                        else if (der.CompareArray(b2, TOids.OrganizationUnitNameEx))
+                        else if (der.CompareArray(oid, TOids.OrganizationUnitNameEx))
                             OrganizationUnit = str;
-                        else if (der.CompareArray(b2, TOids.EmailAddressEx))
+                        else if (der.CompareArray(oid, TOids.EmailAddressEx))
                             Email = str;
-                        else if (der.CompareArray(b2, TOids.RegistryFederalEx))
+                        else if (der.CompareArray(oid, TOids.RegistryFederalEx))
                             FederalRegistry = str;
-                        else if (der.CompareArray(b2, TOids.PostalCodeEx))
+                        else if (der.CompareArray(oid, TOids.PostalCodeEx))
                             PostalCode = str;
-                        else if (der.CompareArray(b2, TOids.AcademicDegreeEx))
+                        else if (der.CompareArray(oid, TOids.AcademicDegreeEx))
                             AcademicDegree = str;
-                        else if (der.CompareArray(b2, TOids.AddressEx))
+                        else if (der.CompareArray(oid, TOids.AddressEx))
                             Address = str;
-                        else if (der.CompareArray(b2, TOids.CurpEx))
+                        else if (der.CompareArray(oid, TOids.CurpEx))
                             Curp = str;
-                        else if (der.CompareArray(b2, TOids.TelefonoEx))
+                        else if (der.CompareArray(oid, TOids.TelefonoEx))
                             Telephone = str;
-                        else if (der.CompareArray(b2, TOids.NoEmpleado))
+                        else if (der.CompareArray(oid, TOids.NoEmpleado))
                             NoEmploy = str;
-                        else if (der.CompareArray(b2, TOids.DescriptionEx))
+                        else if (der.CompareArray(oid, TOids.DescriptionEx))
                             Description = str;
                     }
                 } while (tmp.Length > 0);
