@@ -84,14 +84,11 @@ namespace GenRequest
             PublicKey = GetPublicKey(RSAParams.Modulus, RSAParams.Exponent);
             PrivateKey = GetPrivateKey(RSAParams, System.Text.Encoding.ASCII.GetBytes(secretWord));
 
-            // Codifica los oid del Sujeto.
-            byte[] binSubject = subject;
-
             // Codifica la palabra clave.
             byte[] binChallengePassword = EncodeChallengePassword(challengePassword);
 
             // Crea el compendio
-            Compendio = CreateCompendio(binSubject, PublicKey, binChallengePassword);
+            Compendio = CreateCompendio(subject, PublicKey, binChallengePassword);
 
             // Firma del compendio.
             byte[] signCompendio = SignData(kindSign, Compendio);
@@ -106,18 +103,18 @@ namespace GenRequest
         {
             TDer der = new TDer();
             // Codifica integer de la llave publica.
-            byte[] strPublicKey = der.EncodeInteger(2, module);
+            byte[] binPublicKey = der.EncodeInteger(2, module);
 
             // Codifica integer del exponente de la llave publica.
-            byte[] publicExponet = der.EncodeInteger(2, exponent);
+            byte[] publicExponent = der.EncodeInteger(2, exponent);
 
-            strPublicKey = der.EncodeUnionBlocks(0x30, strPublicKey, publicExponet);
+            binPublicKey = der.EncodeUnionBlocks(0x30, binPublicKey, publicExponent);
 
             // Codifica el buffer para el bit string = 00 
-            strPublicKey = der.EncodeItem(3, 1, strPublicKey);
+            binPublicKey = der.EncodeItem(3, 1, binPublicKey);
 
             // Codifica el algoritoh y llave publica.
-            return der.EncodeUnionBlocks(0x30,RSAKeyEx,strPublicKey);
+            return der.EncodeUnionBlocks(0x30,RSAKeyEx,binPublicKey);
         }
 
         private byte[] GetPrivateKey(RSAParameters RSAParams, byte[] wordEncrypt)
@@ -131,7 +128,7 @@ namespace GenRequest
             byte[] eModule = der.EncodeInteger(2, RSAParams.Modulus);       // El modulo.
             byte[] ePublicExponent = der.EncodeInteger(2, RSAParams.Exponent);        // Exponente de la llave publica.
 
-            // Codifica los datos obtenidos de la estructura de MSPack RSAParams.
+            // Codifica los datos obtenidos de la estructura RSAParameters.
             // generados desde el RSA_BLOB CryptoAPI
             byte[] eD = der.EncodeInteger(2, RSAParams.D);          // D
             byte[] eP = der.EncodeInteger(2, RSAParams.P);          // P
@@ -169,14 +166,14 @@ namespace GenRequest
             byte[] hash = md5.ComputeHash(bufferMd5);
 
             // Genera la llave e IV para codificacion de DES.
-            byte[] securityKeyTmp = new byte[8];
-            Array.Copy(hash, 0, securityKeyTmp, 0, 8);
+            byte[] salt = new byte[8];
+            Array.Copy(hash, 0, salt, 0, 8);
 
             // Concadena la palabra clave con el hash del inciso anterior.
-            byte[] des4Bytes = der.UnionBlocks(wordEncrypt, securityKeyTmp);
+            byte[] saltedWord = der.UnionBlocks(wordEncrypt, salt);
 
             // Crea el nuevo hash y divide en 8 bytes para seguridad de DES (KEY).
-            hash = md5.ComputeHash(des4Bytes);
+            hash = md5.ComputeHash(saltedWord);
             byte[] securityKey = new byte[8];
             Array.Copy(hash, 0, securityKey, 0, 8);
 
@@ -223,15 +220,14 @@ namespace GenRequest
 
             // Encodifica los bloques
             PkBlocks = der.EncodeItem(0x04, 0, PkBlocks);
-            byte eightByte = 0x01;
-            byte[] oIdDes = der.EncodeItem(2, 0, new byte[1] { eightByte });
-            byte[] encryptedData = der.EncodeItem(0x04, 0, securityKeyTmp);
-            byte[] haeder = der.EncodeUnionBlocks(0x30, encryptedData, oIdDes);
+            byte[] iterations = der.EncodeItem(2, 0, new byte[1] { 0x01 });
+            byte[] saltBlock = der.EncodeItem(0x04, 0, salt);
+            byte[] algorithm = der.EncodeUnionBlocks(0x30, saltBlock, iterations);
             
             // Agrega el algoritmos y datos encriptados
-            haeder = der.EncodeUnionBlocks(0x30, RSADesCbc, haeder);
+            algorithm = der.EncodeUnionBlocks(0x30, RSADesCbc, algorithm);
 
-            return der.EncodeUnionBlocks(0x30, haeder, PkBlocks);
+            return der.EncodeUnionBlocks(0x30, algorithm, PkBlocks);
         }
         // Codifica todos los oids de Sujeto
         private byte[] EncodeOids(OidData[] oidData)
@@ -246,7 +242,7 @@ namespace GenRequest
                 byte KindData = 0x13;
                 
                 // Codifica el dato.
-                if ((int)oidData[i].kOid == (int)kindOid.IA5String) KindData = 0x16;
+                if (oidData[i].kOid == kindOid.IA5String) KindData = 0x16;
                 if (oidData[i].kOid == kindOid.PrintableString) KindData = 0x13;
                 if (oidData[i].kOid == kindOid.Auto) KindData = GetKindData(binData);
 
@@ -257,15 +253,15 @@ namespace GenRequest
                 byte[] encodeDataItem = der.EncodeItem(0x31, 0, unionData);
                 OidItems = der.UnionBlocks(OidItems, encodeDataItem);
             }
-            return (der.EncodeItem((byte)0x30, 0, OidItems));
+            return (der.EncodeItem(0x30, 0, OidItems));
         }
 
         private byte[] EncodeChallengePassword(byte[] challengePassword)
         {
             TDer der = new TDer();
-            byte[] chalPwd = der.EncodeItem((byte)0x16, 0, challengePassword);
+            byte[] chalPwd = der.EncodeItem(0x16, 0, challengePassword);
             byte[] unionData = der.EncodeUnionBlocks(0x30, ChallengePasswordEx, der.EncodeItem(0x31, 0, chalPwd));
-            return (der.EncodeItem((byte)0xa0, 0, unionData));
+            return (der.EncodeItem(0xa0, 0, unionData));
         }
         // Crea el compendio de la estructura del requerimiento.
         private byte[] CreateCompendio(byte[] subjectReq, byte[] publicKey, byte[] challengePassword)
@@ -301,10 +297,10 @@ namespace GenRequest
             if(kindSign == 2) binAlgoritmo=RSASha1Ex;
             
             TDer der =new TDer();
-            byte[] binSignEncoded = der.EncodeItem((byte)0x3,1, binCompendioSigned);
-            byte[] binSignhAlgordaei = der.UnionBlocks(binAlgoritmo, binSignEncoded);
+            byte[] binSignEncoded = der.EncodeItem(0x3,1, binCompendioSigned);
+            byte[] binAlgoritmoSign = der.UnionBlocks(binAlgoritmo, binSignEncoded);
             
-            return (der.EncodeUnionBlocks((byte)0x30, binCompendio, binSignhAlgordaei));
+            return (der.EncodeUnionBlocks(0x30, binCompendio, binAlgoritmoSign));
         }
 
         public static byte[] StringToBytes(string str)
