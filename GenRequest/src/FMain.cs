@@ -54,7 +54,6 @@ namespace GenRequest
 			TPkcs10.TSubject Subject=new TPkcs10.TSubject(Certificate.SubjectName.RawData);
 			System.String CURP=Subject.Curp;
 			System.String RFC=Subject.FederalRegistry;
-			System.String Name=Subject.CommonName;
 			TUtil v=new TUtil();
 			//si aun no se habia creado un requerimiento
 			if (this.button1.Tag==null)

@@ -11,7 +11,6 @@ namespace GenRequest
         [STAThread]
         static void Main()
         {
-            TUtil u = new TUtil();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new FMain());

@@ -61,8 +61,7 @@ namespace GenRequest
         // Convierte en formato hexadecimal a binario.
         public Byte[] HexToBin(string buffer)
         {
-            string str = buffer;
-            string[] aux = str.Split(new Char[] { '.' });
+            string[] aux = buffer.Split(new Char[] { '.' });
             byte[] bin = new byte[aux.Length];
             for (int i = 0; i < aux.Length; i++)
                 bin[i] = (byte)int.Parse(aux[i], NumberStyles.HexNumber);

@@ -22,10 +22,7 @@ namespace GenRequest
 
         public byte[] GetCertificate(X509Certificate2 instance)
         {
-
-            System.Security.Cryptography.X509Certificates.X509Certificate2 certificate =
-                 instance;
-            byte[] buffer = certificate.GetRawCertData();
+            byte[] buffer = instance.GetRawCertData();
             return (buffer);
         }
 

@@ -492,24 +492,24 @@ namespace GenRequest
 
 			TDer DER = new TDer();
 
-			byte[] context = DER.EncodeItem((byte)0x04, (byte)0, digest);
+			byte[] context = DER.EncodeItem(0x04, 0, digest);
 
 			if (kindDigest == 1)
 			{//1
 				context = DER.UnionBlocks(MD5OID, context);
-				context = DER.EncodeItem((byte)0x30, (byte)0, context);
+				context = DER.EncodeItem(0x30, 0, context);
 			}//1
 
 			if (kindDigest == 2)
 			{//2
 				context = DER.UnionBlocks(SHA1OID, context);  
-				context = DER.EncodeItem((byte)0x30, (byte)0, context);
+				context = DER.EncodeItem(0x30, 0, context);
 			}//2
 
 			if (kindDigest == 3)
 			{//3
 				context = DER.UnionBlocks(SHA2OID, context);  
-				context = DER.EncodeItem((byte)0x30, (byte)0, context);
+				context = DER.EncodeItem(0x30, 0, context);
 			}//3
 
 

@@ -274,7 +274,7 @@ namespace GenRequest
                 bloqs = 0;
             
             // Add first oid 
-            int first_oid = (int)oid[0] - 40 * bloqs;
+            int first_oid = oid[0] - 40 * bloqs;
             string strOid = string.Format("{0} {1} ", bloqs, first_oid);
 
             int loop = 1;            

@@ -252,10 +252,10 @@ namespace GenRequest
 		public byte[] SavePdfReport( byte[] buffer, 
                    string information, int x, int y, int witdh, int page, bool center )
 		{
-			float evcX = (float)x;
-			float evcY = (float)y + 20;
-			float evcWidth = (float)witdh;
-			float evcHeight = (float)y;
+			float evcX = x;
+			float evcY = y + 20;
+			float evcWidth = witdh;
+			float evcHeight = y;
 
 			string evcFont = "helvetica";
 			int eviSize = 9;			
@@ -293,10 +293,10 @@ namespace GenRequest
 	
 		public byte[] SavePdfReport( string information )
 		{
-			float evcX = (float)40;
-			float evcY = (float)450;
-			float evcWidth = (float)600;
-			float evcHeight = (float)605;
+			float evcX = 40;
+			float evcY = 450;
+			float evcWidth = 600;
+			float evcHeight = 605;
 
 			string evcFont = "courier";
 			int eviSize = 9;			
@@ -336,10 +336,10 @@ namespace GenRequest
 
 		public byte[] SavePdfUnderScoreReport(byte[] pdf, string information)
 		{
-			float evcX = (float)40;
-			float evcY = (float)450;
-			float evcWidth = (float)600;
-			float evcHeight = (float)605;
+			float evcX = 40;
+			float evcY = 450;
+			float evcWidth = 600;
+			float evcHeight = 605;
 
 			string evcFont = "courier";
 			int eviSize = 9;			
@@ -376,7 +376,7 @@ namespace GenRequest
 				// Half of the free width goes on the left, and integer division drops the odd
 				// space. The right padding below then fills to count. For example, "ab" with count
 				// 7 gives 2 spaces on the left and 3 on the right.
-				int alig = (int)(( count - text.Length )/ 2 );
+				int alig = ( count - text.Length )/ 2;
 				for( int i = 0; i < alig; i++ )
 				{
 					text = " " + text;
