@@ -20,7 +20,7 @@ namespace GenRequest
 		private System.Windows.Forms.Label label5;
 		private System.Windows.Forms.LinkLabel BGeneratePkcs10;
 		private System.Windows.Forms.Panel panel2;
-		private System.Windows.Forms.LinkLabel linkLabel20;
+		private System.Windows.Forms.LinkLabel BAbout;
 		private System.Windows.Forms.LinkLabel BCreatePkcs12;
 		private System.Windows.Forms.LinkLabel BRenovation;
 		private System.Windows.Forms.Panel TPanelData;
@@ -99,7 +99,7 @@ namespace GenRequest
 		private System.Windows.Forms.TextBox TPanelPkcs122Secret;
 		private System.Windows.Forms.LinkLabel linkLabel29;
 		private System.Windows.Forms.LinkLabel TPanelPkcs122Title;
-		private System.Windows.Forms.Panel linkLabel15;
+		private System.Windows.Forms.Panel TPanelMenu;
 		private System.Windows.Forms.LinkLabel linkLabel33;
 		private System.Windows.Forms.LinkLabel linkLabel24;
 		private System.Windows.Forms.LinkLabel linkLabel22;
@@ -130,7 +130,7 @@ namespace GenRequest
 		private System.Windows.Forms.Panel panel11;
 		private System.Windows.Forms.LinkLabel BRenovateGenerate;
 		private System.Windows.Forms.LinkLabel BRenovationBackAnalize;
-		private System.Windows.Forms.LinkLabel button1;
+		private System.Windows.Forms.LinkLabel BRenovationExternal;
 		private System.Windows.Forms.LinkLabel linkLabel43;
 		private System.Windows.Forms.TextBox TRenovationPrivateConfirmation;
 		private System.Windows.Forms.LinkLabel linkLabel44;
@@ -145,8 +145,8 @@ namespace GenRequest
 		private System.Windows.Forms.LinkLabel linkLabel40;
 		private System.Windows.Forms.Panel TRenovationFinish;
 		private System.Windows.Forms.Panel panel6;
-		private System.Windows.Forms.LinkLabel button2;
-		private System.Windows.Forms.LinkLabel linkLabel46;
+		private System.Windows.Forms.LinkLabel BRenovationFinishOk;
+		private System.Windows.Forms.LinkLabel TRenovationFinishInfo;
 		private System.Windows.Forms.LinkLabel linkLabel47;
 		private System.Windows.Forms.Panel TPanelLogo;
 		private System.Windows.Forms.RichTextBox richTextBox1;
@@ -165,7 +165,7 @@ namespace GenRequest
 			this.label5 = new System.Windows.Forms.Label();
 			this.BGeneratePkcs10 = new System.Windows.Forms.LinkLabel();
 			this.panel2 = new System.Windows.Forms.Panel();
-			this.linkLabel20 = new System.Windows.Forms.LinkLabel();
+			this.BAbout = new System.Windows.Forms.LinkLabel();
 			this.BCreatePkcs12 = new System.Windows.Forms.LinkLabel();
 			this.BRenovation = new System.Windows.Forms.LinkLabel();
 			this.TPanelData = new System.Windows.Forms.Panel();
@@ -244,7 +244,7 @@ namespace GenRequest
 			this.TPanelPkcs122Secret = new System.Windows.Forms.TextBox();
 			this.linkLabel29 = new System.Windows.Forms.LinkLabel();
 			this.TPanelPkcs122Title = new System.Windows.Forms.LinkLabel();
-			this.linkLabel15 = new System.Windows.Forms.Panel();
+			this.TPanelMenu = new System.Windows.Forms.Panel();
 			this.linkLabel33 = new System.Windows.Forms.LinkLabel();
 			this.linkLabel24 = new System.Windows.Forms.LinkLabel();
 			this.linkLabel22 = new System.Windows.Forms.LinkLabel();
@@ -275,7 +275,7 @@ namespace GenRequest
 			this.panel11 = new System.Windows.Forms.Panel();
 			this.BRenovateGenerate = new System.Windows.Forms.LinkLabel();
 			this.BRenovationBackAnalize = new System.Windows.Forms.LinkLabel();
-			this.button1 = new System.Windows.Forms.LinkLabel();
+			this.BRenovationExternal = new System.Windows.Forms.LinkLabel();
 			this.linkLabel43 = new System.Windows.Forms.LinkLabel();
 			this.TRenovationPrivateConfirmation = new System.Windows.Forms.TextBox();
 			this.linkLabel44 = new System.Windows.Forms.LinkLabel();
@@ -290,8 +290,8 @@ namespace GenRequest
 			this.linkLabel40 = new System.Windows.Forms.LinkLabel();
 			this.TRenovationFinish = new System.Windows.Forms.Panel();
 			this.panel6 = new System.Windows.Forms.Panel();
-			this.button2 = new System.Windows.Forms.LinkLabel();
-			this.linkLabel46 = new System.Windows.Forms.LinkLabel();
+			this.BRenovationFinishOk = new System.Windows.Forms.LinkLabel();
+			this.TRenovationFinishInfo = new System.Windows.Forms.LinkLabel();
 			this.linkLabel47 = new System.Windows.Forms.LinkLabel();
 			this.TPanelLogo = new System.Windows.Forms.Panel();
 			this.richTextBox1 = new System.Windows.Forms.RichTextBox();
@@ -314,7 +314,7 @@ namespace GenRequest
 			((System.ComponentModel.ISupportInitialize)(this.TPanelPkcs121Select)).BeginInit();
 			this.TPanelPkcs122.SuspendLayout();
 			this.panel12.SuspendLayout();
-			this.linkLabel15.SuspendLayout();
+			this.TPanelMenu.SuspendLayout();
 			this.TPanelAbout.SuspendLayout();
 			this.TRenovationInformation.SuspendLayout();
 			this.panel8.SuspendLayout();
@@ -370,7 +370,7 @@ namespace GenRequest
 			// panel2
 			// 
 			this.panel2.BackColor = System.Drawing.Color.WhiteSmoke;
-			this.panel2.Controls.Add(this.linkLabel20);
+			this.panel2.Controls.Add(this.BAbout);
 			this.panel2.Controls.Add(this.BCreatePkcs12);
 			this.panel2.Controls.Add(this.BRenovation);
 			this.panel2.Controls.Add(this.BGeneratePkcs10);
@@ -381,20 +381,20 @@ namespace GenRequest
 			this.panel2.Size = new System.Drawing.Size(786, 47);
 			this.panel2.TabIndex = 22;
 			// 
-			// linkLabel20
+			// BAbout
 			// 
-			this.linkLabel20.Dock = System.Windows.Forms.DockStyle.Left;
-			this.linkLabel20.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
-			this.linkLabel20.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(192)))));
-			this.linkLabel20.Location = new System.Drawing.Point(486, 0);
-			this.linkLabel20.Name = "linkLabel20";
-			this.linkLabel20.Size = new System.Drawing.Size(85, 47);
-			this.linkLabel20.TabIndex = 24;
-			this.linkLabel20.TabStop = true;
-			this.linkLabel20.Text = "Información";
-			this.linkLabel20.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			this.linkLabel20.UseCompatibleTextRendering = true;
-			this.linkLabel20.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel20_LinkClicked);
+			this.BAbout.Dock = System.Windows.Forms.DockStyle.Left;
+			this.BAbout.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
+			this.BAbout.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(192)))));
+			this.BAbout.Location = new System.Drawing.Point(486, 0);
+			this.BAbout.Name = "BAbout";
+			this.BAbout.Size = new System.Drawing.Size(85, 47);
+			this.BAbout.TabIndex = 24;
+			this.BAbout.TabStop = true;
+			this.BAbout.Text = "Información";
+			this.BAbout.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.BAbout.UseCompatibleTextRendering = true;
+			this.BAbout.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.BAbout_LinkClicked);
 			// 
 			// BCreatePkcs12
 			// 
@@ -1462,17 +1462,17 @@ namespace GenRequest
 			this.TPanelPkcs122Title.Text = resources.GetString("TPanelPkcs122Title.Text");
 			this.TPanelPkcs122Title.UseCompatibleTextRendering = true;
 			// 
-			// linkLabel15
+			// TPanelMenu
 			// 
-			this.linkLabel15.Controls.Add(this.linkLabel33);
-			this.linkLabel15.Controls.Add(this.linkLabel24);
-			this.linkLabel15.Controls.Add(this.linkLabel22);
-			this.linkLabel15.Controls.Add(this.linkLabel21);
-			this.linkLabel15.Dock = System.Windows.Forms.DockStyle.Left;
-			this.linkLabel15.Location = new System.Drawing.Point(292, 226);
-			this.linkLabel15.Name = "linkLabel15";
-			this.linkLabel15.Size = new System.Drawing.Size(12, 397);
-			this.linkLabel15.TabIndex = 29;
+			this.TPanelMenu.Controls.Add(this.linkLabel33);
+			this.TPanelMenu.Controls.Add(this.linkLabel24);
+			this.TPanelMenu.Controls.Add(this.linkLabel22);
+			this.TPanelMenu.Controls.Add(this.linkLabel21);
+			this.TPanelMenu.Dock = System.Windows.Forms.DockStyle.Left;
+			this.TPanelMenu.Location = new System.Drawing.Point(292, 226);
+			this.TPanelMenu.Name = "TPanelMenu";
+			this.TPanelMenu.Size = new System.Drawing.Size(12, 397);
+			this.TPanelMenu.TabIndex = 29;
 			// 
 			// linkLabel33
 			// 
@@ -1812,7 +1812,7 @@ namespace GenRequest
 			// TRenovationGenerate
 			// 
 			this.TRenovationGenerate.Controls.Add(this.panel11);
-			this.TRenovationGenerate.Controls.Add(this.button1);
+			this.TRenovationGenerate.Controls.Add(this.BRenovationExternal);
 			this.TRenovationGenerate.Controls.Add(this.linkLabel43);
 			this.TRenovationGenerate.Controls.Add(this.TRenovationPrivateConfirmation);
 			this.TRenovationGenerate.Controls.Add(this.linkLabel44);
@@ -1874,20 +1874,20 @@ namespace GenRequest
 			this.BRenovationBackAnalize.UseCompatibleTextRendering = true;
 			this.BRenovationBackAnalize.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.BRenovationBackAnalize_LinkClicked);
 			// 
-			// button1
+			// BRenovationExternal
 			// 
-			this.button1.BackColor = System.Drawing.Color.LightGray;
-			this.button1.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
-			this.button1.LinkColor = System.Drawing.Color.Black;
-			this.button1.Location = new System.Drawing.Point(313, 161);
-			this.button1.Name = "button1";
-			this.button1.Size = new System.Drawing.Size(196, 23);
-			this.button1.TabIndex = 60;
-			this.button1.TabStop = true;
-			this.button1.Text = "Usar requerimiento externo";
-			this.button1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			this.button1.UseCompatibleTextRendering = true;
-			this.button1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.button1_LinkClicked);
+			this.BRenovationExternal.BackColor = System.Drawing.Color.LightGray;
+			this.BRenovationExternal.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
+			this.BRenovationExternal.LinkColor = System.Drawing.Color.Black;
+			this.BRenovationExternal.Location = new System.Drawing.Point(313, 161);
+			this.BRenovationExternal.Name = "BRenovationExternal";
+			this.BRenovationExternal.Size = new System.Drawing.Size(196, 23);
+			this.BRenovationExternal.TabIndex = 60;
+			this.BRenovationExternal.TabStop = true;
+			this.BRenovationExternal.Text = "Usar requerimiento externo";
+			this.BRenovationExternal.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.BRenovationExternal.UseCompatibleTextRendering = true;
+			this.BRenovationExternal.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.BRenovationExternal_LinkClicked);
 			// 
 			// linkLabel43
 			// 
@@ -2024,7 +2024,7 @@ namespace GenRequest
 			// TRenovationFinish
 			// 
 			this.TRenovationFinish.Controls.Add(this.panel6);
-			this.TRenovationFinish.Controls.Add(this.linkLabel46);
+			this.TRenovationFinish.Controls.Add(this.TRenovationFinishInfo);
 			this.TRenovationFinish.Controls.Add(this.linkLabel47);
 			this.TRenovationFinish.Dock = System.Windows.Forms.DockStyle.Left;
 			this.TRenovationFinish.Location = new System.Drawing.Point(723, 226);
@@ -2034,7 +2034,7 @@ namespace GenRequest
 			// 
 			// panel6
 			// 
-			this.panel6.Controls.Add(this.button2);
+			this.panel6.Controls.Add(this.BRenovationFinishOk);
 			this.panel6.Dock = System.Windows.Forms.DockStyle.Bottom;
 			this.panel6.Location = new System.Drawing.Point(0, 359);
 			this.panel6.Name = "panel6";
@@ -2042,33 +2042,33 @@ namespace GenRequest
 			this.panel6.Size = new System.Drawing.Size(82, 38);
 			this.panel6.TabIndex = 57;
 			// 
-			// button2
+			// BRenovationFinishOk
 			// 
-			this.button2.BackColor = System.Drawing.Color.LightGray;
-			this.button2.Dock = System.Windows.Forms.DockStyle.Right;
-			this.button2.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
-			this.button2.LinkColor = System.Drawing.Color.Black;
-			this.button2.Location = new System.Drawing.Point(-3, 5);
-			this.button2.Name = "button2";
-			this.button2.Size = new System.Drawing.Size(85, 28);
-			this.button2.TabIndex = 56;
-			this.button2.TabStop = true;
-			this.button2.Text = "Aceptar";
-			this.button2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			this.button2.UseCompatibleTextRendering = true;
-			this.button2.Click += new System.EventHandler(this.FMain_Load);
+			this.BRenovationFinishOk.BackColor = System.Drawing.Color.LightGray;
+			this.BRenovationFinishOk.Dock = System.Windows.Forms.DockStyle.Right;
+			this.BRenovationFinishOk.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
+			this.BRenovationFinishOk.LinkColor = System.Drawing.Color.Black;
+			this.BRenovationFinishOk.Location = new System.Drawing.Point(-3, 5);
+			this.BRenovationFinishOk.Name = "BRenovationFinishOk";
+			this.BRenovationFinishOk.Size = new System.Drawing.Size(85, 28);
+			this.BRenovationFinishOk.TabIndex = 56;
+			this.BRenovationFinishOk.TabStop = true;
+			this.BRenovationFinishOk.Text = "Aceptar";
+			this.BRenovationFinishOk.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.BRenovationFinishOk.UseCompatibleTextRendering = true;
+			this.BRenovationFinishOk.Click += new System.EventHandler(this.FMain_Load);
 			// 
-			// linkLabel46
+			// TRenovationFinishInfo
 			// 
-			this.linkLabel46.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.linkLabel46.LinkArea = new System.Windows.Forms.LinkArea(623, 0);
-			this.linkLabel46.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(0)))));
-			this.linkLabel46.Location = new System.Drawing.Point(0, 27);
-			this.linkLabel46.Name = "linkLabel46";
-			this.linkLabel46.Size = new System.Drawing.Size(82, 370);
-			this.linkLabel46.TabIndex = 1;
-			this.linkLabel46.Text = resources.GetString("linkLabel46.Text");
-			this.linkLabel46.UseCompatibleTextRendering = true;
+			this.TRenovationFinishInfo.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.TRenovationFinishInfo.LinkArea = new System.Windows.Forms.LinkArea(623, 0);
+			this.TRenovationFinishInfo.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(0)))));
+			this.TRenovationFinishInfo.Location = new System.Drawing.Point(0, 27);
+			this.TRenovationFinishInfo.Name = "TRenovationFinishInfo";
+			this.TRenovationFinishInfo.Size = new System.Drawing.Size(82, 370);
+			this.TRenovationFinishInfo.TabIndex = 1;
+			this.TRenovationFinishInfo.Text = resources.GetString("TRenovationFinishInfo.Text");
+			this.TRenovationFinishInfo.UseCompatibleTextRendering = true;
 			// 
 			// linkLabel47
 			// 
@@ -2201,7 +2201,7 @@ namespace GenRequest
 			this.Controls.Add(this.TRenovationLoadData);
 			this.Controls.Add(this.TRenovationInformation);
 			this.Controls.Add(this.TPanelAbout);
-			this.Controls.Add(this.linkLabel15);
+			this.Controls.Add(this.TPanelMenu);
 			this.Controls.Add(this.TPanelPkcs122);
 			this.Controls.Add(this.TPanelPkcs121);
 			this.Controls.Add(this.TPanelEnd);
@@ -2238,8 +2238,8 @@ namespace GenRequest
 			this.TPanelPkcs122.ResumeLayout(false);
 			this.TPanelPkcs122.PerformLayout();
 			this.panel12.ResumeLayout(false);
-			this.linkLabel15.ResumeLayout(false);
-			this.linkLabel15.PerformLayout();
+			this.TPanelMenu.ResumeLayout(false);
+			this.TPanelMenu.PerformLayout();
 			this.TPanelAbout.ResumeLayout(false);
 			this.TPanelAbout.PerformLayout();
 			this.TRenovationInformation.ResumeLayout(false);

@@ -56,7 +56,7 @@ namespace GenRequest
 			System.String RFC=Subject.FederalRegistry;
 			TUtil v=new TUtil();
 			//si aun no se habia creado un requerimiento
-			if (this.button1.Tag==null)
+			if (this.BRenovationExternal.Tag==null)
 			{
 				//validar que la frase coincida y la oprima
 				if (this.TRenovationChallenge.Text=="")
@@ -163,7 +163,7 @@ namespace GenRequest
 						Warning("No se pudieron guardar los archivos en "+Browser.SelectedPath,this.TRenovationPrivatePassword);
 						return ;
 					}
-					this.linkLabel46.Text=String.Format("Se ha presentado un error al obtener el certificado digital de {0}.\nPor favor verifique con su agente certificador para obtener su certificado",CURP);
+					this.TRenovationFinishInfo.Text=String.Format("Se ha presentado un error al obtener el certificado digital de {0}.\nPor favor verifique con su agente certificador para obtener su certificado",CURP);
 					return ;
 				}
 				else
@@ -184,14 +184,14 @@ namespace GenRequest
 						Warning("No se pudieron guardar los archivos en "+Browser.SelectedPath,this.TRenovationPrivatePassword);
 						return ;
 					}
-					this.linkLabel46.Text=String.Format("Una solicitud a nombre de {0}, se ha generado satisfactoriamente\nSeleccione Verificación y creación de archivo electrónica avanda para unir su par de llaves",CURP);
+					this.TRenovationFinishInfo.Text=String.Format("Una solicitud a nombre de {0}, se ha generado satisfactoriamente\nSeleccione Verificación y creación de archivo electrónica avanda para unir su par de llaves",CURP);
 					Cursor=Cursors.Default;
 				}
 			}
 			else
 			{
 				//firmar el requerimiento para permitir la generación de certificado
-				byte[] Requeriment=(byte[])this.button1.Tag;
+				byte[] Requeriment=(byte[])this.BRenovationExternal.Tag;
 				byte[] Sign = Context.SignBuffer(Certificate,2,Requeriment);
 				if (Sign==null)
 				{
@@ -235,10 +235,10 @@ namespace GenRequest
 					Warning("No se pudieron guardar los archivos en "+Browser.SelectedPath,this.TRenovationPfx);
 					return ;
 				}
-				this.linkLabel46.Text=String.Format("Un certificado a nombre de {0}, se ha generado satisfactoriamente. Seleccione Verificacion y creacion de archivo electrónica avanda para unir su par de llaves",CURP);
+				this.TRenovationFinishInfo.Text=String.Format("Un certificado a nombre de {0}, se ha generado satisfactoriamente. Seleccione Verificacion y creacion de archivo electrónica avanda para unir su par de llaves",CURP);
 				Cursor=Cursors.Default;
 			}
-			this.linkLabel15.Visible=false;
+			this.TPanelMenu.Visible=false;
 			this.TPanelLogo.Visible=false;
 			this.TPanelData.Visible=false;
 			this.TPanelPrivate.Visible=false;
@@ -256,7 +256,7 @@ namespace GenRequest
 		/// </summary>
 		private void BRenovationBackAnalize_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			this.linkLabel15.Visible=false;
+			this.TPanelMenu.Visible=false;
 			this.TPanelLogo.Visible=false;
 			this.TPanelData.Visible=false;
 			this.TPanelPrivate.Visible=false;
@@ -296,7 +296,7 @@ namespace GenRequest
 			this.TRevocateConfirmation.Text=""; 
 			this.TPrivateSecret.Text=""; 
 			this.TPrivateConfirmation.Text="";
-			this.linkLabel15.Visible=false;
+			this.TPanelMenu.Visible=false;
 			this.TPanelLogo.Visible=false;
 			this.TPanelData.Visible=true;
 			this.TPanelPrivate.Visible=false;
@@ -382,7 +382,7 @@ namespace GenRequest
 		/// </summary>
 		private System.Windows.Forms.Control[] Steps()
 		{
-			return new System.Windows.Forms.Control[] {this.linkLabel15,this.TPanelLogo,this.TPanelData,this.TPanelPrivate,this.TPanelEnd,
+			return new System.Windows.Forms.Control[] {this.TPanelMenu,this.TPanelLogo,this.TPanelData,this.TPanelPrivate,this.TPanelEnd,
 				this.TPanelPkcs121,this.TPanelPkcs122,this.TPanelAbout,this.TRenovationInformation,this.TRenovationLoadData,
 				this.TRenovationGenerate,this.TRenovationFinish};
 		}
@@ -414,9 +414,9 @@ namespace GenRequest
 		{
 			foreach (System.Windows.Forms.Control step in Steps())
 				step.Dock=DockStyle.Fill;
-			ShowStep(this.linkLabel15);
+			ShowStep(this.TPanelMenu);
 		}
-		private void linkLabel20_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		private void BAbout_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 			ShowStep(this.TPanelAbout);
 		}
@@ -439,7 +439,7 @@ namespace GenRequest
 			this.TRenovationChallengeConfirmation.Text="";
 			this.TRenovationPrivatePassword.Text="";
 			this.TRenovationPrivateConfirmation.Text="";
-			this.button1.Tag=null;
+			this.BRenovationExternal.Tag=null;
 			ShowStep(this.TRenovationInformation);
 		}
 		const string Letters="ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz";
@@ -765,14 +765,14 @@ namespace GenRequest
 		/// <summary>
 		/// Usa una solicitud (.req) ya generada en lugar de crear una nueva
 		/// </summary>
-		private void button1_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		private void BRenovationExternal_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 			System.String File=SelectFile("Solicitud (*.req)|*.req");
 			if (File=="")
 				return ;
 			byte[] Requeriment=new TUtil().LoadFile(File);
 			TPkcs10.TSubject Subject=new TPkcs10().DecoPkcs10(Requeriment).Subject;
-			this.button1.Tag=Requeriment;
+			this.BRenovationExternal.Tag=Requeriment;
 			this.TRenovationUserInformation.Text=String.Format("Solicitud externa\r\nNombre: {0}\r\nCURP: {1}\r\nRFC: {2}",Subject.CommonName,Subject.Curp,Subject.FederalRegistry);
 		}
 	}

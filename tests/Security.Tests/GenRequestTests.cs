@@ -26,13 +26,13 @@ namespace Security.Tests
 		{
 			using ( Driver d = new Driver() )
 			{
-				Assert.True( d.Shows( "linkLabel15" ) );
+				Assert.True( d.Shows( "TPanelMenu" ) );
 				Assert.True( d.Shows( "panel2" ) );
 				foreach ( string step in Steps )
 					Assert.False( d.Shows( step ), step );
-				d.Click( "linkLabel20_LinkClicked" );
+				d.Click( "BAbout_LinkClicked" );
 				Assert.True( d.Shows( "TPanelAbout" ) );
-				Assert.False( d.Shows( "linkLabel15" ) );
+				Assert.False( d.Shows( "TPanelMenu" ) );
 			}
 		}
 
@@ -236,7 +236,7 @@ namespace Security.Tests
 				Assert.Equal( "No se pudieron guardar los archivos en " + missing, d.Messages[3] );
 				Assert.True( d.Shows( "TPanelPkcs122" ) );
 				d.Click( "BPkcs122Ok_LinkClicked", Driver.Folder( folder ), d.Message() );
-				Assert.True( d.Shows( "linkLabel15" ) );
+				Assert.True( d.Shows( "TPanelMenu" ) );
 			}
 			X509Certificate2 pfx = new X509Certificate2( file + ".pfx", Passphrase );
 			Assert.True( pfx.HasPrivateKey );

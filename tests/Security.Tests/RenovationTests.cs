@@ -125,11 +125,11 @@ namespace Security.Tests
 			string output = Driver.TempFolder();
 			using ( Driver d = Analized( file + ".pfx" ) )
 			{
-				d.Click( "button1_LinkClicked", Driver.Open( stranger + ".req" ) );
+				d.Click( "BRenovationExternal_LinkClicked", Driver.Open( stranger + ".req" ) );
 				Assert.Contains( "GOAA800101HTSRPN01", d.Get<System.Windows.Forms.Control>( "TRenovationUserInformation" ).Text );
 				d.Click( "BRenovateGenerate_LinkClicked", d.Message() );
 				Assert.StartsWith( "La CURP o el RFC de la solicitud", Assert.Single( d.Messages ) );
-				d.Click( "button1_LinkClicked", Driver.Open( file + ".req" ) );
+				d.Click( "BRenovationExternal_LinkClicked", Driver.Open( file + ".req" ) );
 				d.Click( "BRenovateGenerate_LinkClicked", Driver.Folder( output ) );
 				Assert.True( d.Shows( "TRenovationFinish" ) );
 			}
