@@ -618,7 +618,7 @@ namespace GenRequest
 			for (int i=0;i<Fields.GetLength(0);i++)
 			{
 				Information.Append(v.StrFormat(Fields[i,0]+":",22,false)+v.StrFormat(Fields[i,1],70,false)+"\n");
-				UnderScore.Append(v.StrFormatUndeCore(" ",22)+v.StrFormatUndeCore("_",70)+"\n");
+				UnderScore.Append(v.StrFormatUnderScore(" ",22)+v.StrFormatUnderScore("_",70)+"\n");
 			}
 			byte[] Pdf=v.SavePdfReport(Information.ToString());
 			Pdf=v.SavePdfUnderScoreReport(Pdf,UnderScore.ToString());

@@ -450,35 +450,35 @@ namespace GenRequest
 		public byte[] Digest(byte[] buffer, TDigest digest)
 		{//Digest
 			if (digest == TDigest.Md5)
-			{//TRUE
+			{//MD5
 				//Md5
 				MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
 				return md5.ComputeHash(buffer);
-			}//TRUE
+			}//MD5
 
 			if (digest == TDigest.Sha1)
-			{//FALSE
+			{//SHA1
 				//Sha1
 				SHA1CryptoServiceProvider sha1 = new SHA1CryptoServiceProvider();
 				return sha1.ComputeHash(buffer);
-			}//FALSE
+			}//SHA1
 
 			if (digest == TDigest.Sha2 || digest == TDigest.Sha256)
-			{//2nd if
+			{//SHA2
 				SHA256Managed sha2 = new SHA256Managed();
 				return sha2.ComputeHash(buffer);
-			}//2nd if
+			}//SHA2
 			
 			if (digest == TDigest.Sha384)
-			{//2nd if
+			{//SHA2
 				SHA384Managed sha2 = new SHA384Managed();
 				return sha2.ComputeHash(buffer);
-			}//2nd if
+			}//SHA2
 			if (digest == TDigest.Sha512)
-			{//2nd if
+			{//SHA2
 				SHA512Managed sha2 = new SHA512Managed();
 				return sha2.ComputeHash(buffer);
-			}//2nd if
+			}//SHA2
 
 			return null;
 		}//Digest

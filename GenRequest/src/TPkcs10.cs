@@ -65,13 +65,13 @@ namespace GenRequest
         /// Loads requirement and regenerates, with subject info of pre-encoding of subject info
         /// </summary>
         /// <param name="requeriment">Request in structure interior</param>
-        /// <param name="subjet">Pre-encoding of Subject info </param>
+        /// <param name="subject">Pre-encoding of Subject info </param>
         /// <param name="strChallengePassword">Revocation key</param>
-        public TPkcs10(byte[] requeriment, byte[] subjet, string strChallengePassword)
+        public TPkcs10(byte[] requeriment, byte[] subject, string strChallengePassword)
         {
             TDer der = new TDer();
             requeriment = der.DecodeItem(requeriment);
-            Requerimient = der.EncodeUnionBlocks(0x30, subjet, 
+            Requerimient = der.EncodeUnionBlocks(0x30, subject, 
                 EncodeChallengePassword(Encoding.ASCII.GetBytes(strChallengePassword)));
             Requerimient = der.EncodeItem(0x04, 0x00, Requerimient);
             Requerimient = der.EncodeUnionBlocks(0x30, requeriment, Requerimient);
@@ -266,16 +266,16 @@ namespace GenRequest
         }
         public string GetPublicName(byte[] oid)
         {
-            int bloqs;
-            bloqs = 1;
+            int firstArc;
+            firstArc = 1;
             if (oid[0] >= 80)
-                bloqs = 2;
+                firstArc = 2;
             else if (oid[0] < 40)
-                bloqs = 0;
+                firstArc = 0;
             
             // Add first oid 
-            int first_oid = oid[0] - 40 * bloqs;
-            string strOid = string.Format("{0} {1} ", bloqs, first_oid);
+            int secondArc = oid[0] - 40 * firstArc;
+            string strOid = string.Format("{0} {1} ", firstArc, secondArc);
 
             int loop = 1;            
             while (loop < oid.Length)
@@ -713,7 +713,7 @@ namespace GenRequest
             public string CommonName = "";
             public string Country = "";
             public string Locality = "";
-            public string StatePrivate = "";
+            public string StateProvince = "";
             public string Address = "";
             public string Organization = "";
 
@@ -758,8 +758,8 @@ namespace GenRequest
                             Country = str;
                         else if (der.CompareArray(oid, TOids.LocalityNameEx))
                             Locality = str;
-                        else if (der.CompareArray(oid, TOids.StatePrivaceNameEx))
-                            StatePrivate = str;
+                        else if (der.CompareArray(oid, TOids.StateProvinceNameEx))
+                            StateProvince = str;
                         else if (der.CompareArray(oid, TOids.OrganizationEx))
                             Organization = str;
                         else if (der.CompareArray(oid, TOids.OrganizationUnitNameEx))

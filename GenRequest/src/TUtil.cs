@@ -108,19 +108,19 @@ namespace GenRequest
 			}
 		}//FIN Metodo certificateProperties
 
-		public void GetIssuerSubjectProperties( byte[] eimCertificado, ref string issuer, ref string subjet )
+		public void GetIssuerSubjectProperties( byte[] eimCertificado, ref string issuer, ref string subject )
 		{
 			try{
 				
 				System.Security.Cryptography.X509Certificates.X509Certificate2 ecert = new System.Security.Cryptography.X509Certificates.X509Certificate2( eimCertificado );
 
 				//Obtenemos los digestos			
-				byte[] bufferSubjet = ecert.SubjectName.RawData;
+				byte[] bufferSubject = ecert.SubjectName.RawData;
 				byte[] bufferIssuer = ecert.IssuerName.RawData;
 				// Each value is the Base64 SHA-1 of the DER-encoded distinguished name, so it is
 				// 28 characters long. It is "" if hashing fails.
 				issuer = GetDigest( bufferIssuer );
-				subjet = GetDigest( bufferSubjet );
+				subject = GetDigest( bufferSubject );
 			}catch{
 			}
 		}
@@ -250,11 +250,11 @@ namespace GenRequest
 		}
 		
 		public byte[] SavePdfReport( byte[] buffer, 
-                   string information, int x, int y, int witdh, int page, bool center )
+                   string information, int x, int y, int width, int page, bool center )
 		{
 			float evcX = x;
 			float evcY = y + 20;
-			float evcWidth = witdh;
+			float evcWidth = width;
 			float evcHeight = y;
 
 			string evcFont = "helvetica";
@@ -266,9 +266,9 @@ namespace GenRequest
 			// count.
 			iTextSharp.text.pdf.PdfContentByte eocPdf = eoStamper.GetOverContent( page );
 			iTextSharp.text.pdf.ColumnText eoColumn = new iTextSharp.text.pdf.ColumnText( eocPdf );
-			// The rectangle takes two corners: (x, y + 20) and (witdh, y). The third argument is
+			// The rectangle takes two corners: (x, y + 20) and (width, y). The third argument is
 			// used as the right edge, not as a width, so the column is 20 units tall and runs from
-			// x to witdh.
+			// x to width.
 			iTextSharp.text.Rectangle eoRec = new iTextSharp.text.Rectangle(evcX,evcY,evcWidth,evcHeight);
 			eoColumn.SetSimpleColumn(eoRec);
 			iTextSharp.text.Font eoChunk = iTextSharp.text.FontFactory.GetFont( evcFont, eviSize, 
@@ -393,7 +393,7 @@ namespace GenRequest
 		}//FIN Método StrFormat
 		
 		
-		public string StrFormatUndeCore( string character, int count )
+		public string StrFormatUnderScore( string character, int count )
 		{
 			// This gives character repeated count times. A count of 0 or less gives "".
 			string evcSubScore = "";
@@ -402,7 +402,7 @@ namespace GenRequest
 				evcSubScore += character;
 			}
 			return evcSubScore;
-		}//FIN Método StrFormatUndeCore
+		}//FIN Método StrFormatUnderScore
 
 		public string AnalizeChain( string chain )
 		{

@@ -261,14 +261,14 @@ namespace TWindows
 
         public States StatusService()
         {
-            IntPtr hSMC = OpenSCManager( null, null, SC_MANAGER_ALL_ACCESS );
-            if ( hSMC.Equals( IntPtr.Zero ) )
+            IntPtr hSCM = OpenSCManager( null, null, SC_MANAGER_ALL_ACCESS );
+            if ( hSCM.Equals( IntPtr.Zero ) )
                 return States.Unsoported;
 
-            IntPtr hService = OpenService( hSMC, nameService, SERVICE_ALL_ACCESS );
+            IntPtr hService = OpenService( hSCM, nameService, SERVICE_ALL_ACCESS );
             if ( hService.Equals( IntPtr.Zero ) )
             {
-                CloseServiceHandle( hSMC );
+                CloseServiceHandle( hSCM );
                 return States.Uninstalled;
             }
 
@@ -277,7 +277,7 @@ namespace TWindows
 
 
             CloseServiceHandle( hService );
-            CloseServiceHandle( hSMC );
+            CloseServiceHandle( hSCM );
 
             if ( ok == false )
                 return States.Unsoported;

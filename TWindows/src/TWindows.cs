@@ -118,7 +118,7 @@ namespace TWindows
 
         
 
-        public int GetIconSystem( IntPtr paterHandle, string pathFile )
+        public int GetIconSystem( IntPtr parentHandle, string pathFile )
         { 
             byte[] str = new byte[ 500 ];
 	        GetShortPathNameA( pathFile, str, str.Length );
@@ -130,7 +130,7 @@ namespace TWindows
             //todos los iconos del sistema de 16 x16
 	        IntPtr hSysImgList =  SHGetFileInfo(	str, 0,out shfi, 592, SHGFI_SYSICONINDEX | SHGFI_SMALLICON );                	
 
-	        SendMessage( paterHandle, LVM_SETIMAGELIST, LVSIL_SMALL, hSysImgList );
+	        SendMessage( parentHandle, LVM_SETIMAGELIST, LVSIL_SMALL, hSysImgList );
 
 	        return shfi.iIcon;
         }

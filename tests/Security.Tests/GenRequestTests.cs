@@ -110,7 +110,7 @@ namespace Security.Tests
 			Assert.Equal( 4 + ( info[2] << 8 | info[3] ), info.Length );
 			TPkcs10.TSubject read = new TPkcs10().DecoPkcs10( File.ReadAllBytes( file + ".req" ) ).Subject;
 			Assert.Equal( new[] { Curp, Rfc, "juan@example.mx", "30", "VICTORIA", "MATAMOROS", "TAMAULIPAS", "MX", "87000" },
-				new[] { read.Curp, read.FederalRegistry, read.Email, read.OrganizationUnit, read.Locality, read.Description, read.StatePrivate, read.Country, read.PostalCode } );
+				new[] { read.Curp, read.FederalRegistry, read.Email, read.OrganizationUnit, read.Locality, read.Description, read.StateProvince, read.Country, read.PostalCode } );
 			string form = Driver.Run( "pdftotext", file + ".pdf -" );
 			Assert.Contains( "SOLICITUD DE CERTIFICADO DIGITAL", form );
 			Assert.Contains( "HIDALGO 12 CENTRO", form );
