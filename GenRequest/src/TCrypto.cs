@@ -105,7 +105,7 @@ namespace GenRequest
 
         }
 
-        // Obtiene el bloque en formato PKWARE con la firma del buffer proporcionado.
+        // Obtiene el bloque en formato PKCS#1 con la firma del buffer proporcionado.
         public int SignBuffer(byte[] pfx,string password,int digest,byte[] data, ref byte[] binSign, ref string msg) 
         {
             X509Certificate2 instance=null;

@@ -188,15 +188,15 @@ namespace GenRequest
             byte[] resFirm = null;
             try
             {
-                string strOid="";
+                string hash="";
                 // select hash function to use
                 if (kindSign == 1)
-                    strOid = "MD5";
+                    hash = "MD5";
                 else if (kindSign == 2)
-                    strOid = "SHA1";
+                    hash = "SHA1";
                 else if (kindSign == 3)
-                    strOid = "SHA256";
-                resFirm = RSA.SignData(buffer, System.Security.Cryptography.CryptoConfig.MapNameToOID(strOid));
+                    hash = "SHA256";
+                resFirm = RSA.SignData(buffer, System.Security.Cryptography.CryptoConfig.MapNameToOID(hash));
             }
             catch (Exception e)
             {
@@ -251,17 +251,17 @@ namespace GenRequest
         /// <returns></returns>
         byte[] CreateRequeriment(byte kindSign, byte[] binCompendio, byte[] binCompendioSigned)
         {
-            byte[] kSign = new byte[2];
+            byte[] binAlgoritmo = new byte[2];
             if (kindSign == 1)
-                kSign = RSAMd5Ex;
+                binAlgoritmo = RSAMd5Ex;
             else if (kindSign == 2)
-                kSign = RSASha1Ex;
+                binAlgoritmo = RSASha1Ex;
             else if (kindSign == 3)
-                kSign = RSASHA2Ex;
+                binAlgoritmo = RSASHA2Ex;
 
             TDer der = new TDer();
             byte[] firmEncoded = der.EncodeItem(0x03, 1, binCompendioSigned);
-            byte[] tmp = der.UnionBlocks(kSign, firmEncoded);
+            byte[] tmp = der.UnionBlocks(binAlgoritmo, firmEncoded);
             return der.EncodeUnionBlocks(0x30, binCompendio, tmp);
         }
         public string GetPublicName(byte[] oid)

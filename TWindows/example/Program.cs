@@ -8,7 +8,7 @@ using TWindows;
 namespace TWindowsExample
 {
 	/// <summary>
-	/// Uses each job of the TWindows library once, printing each result and showing its forms.
+	/// Uses each feature of the TWindows library once, printing each result and showing its forms.
 	/// </summary>
 	static class Program
 	{
