@@ -519,7 +519,7 @@ namespace GenRequest
                 padded[count] = (byte)pad;
 
             DESCryptoServiceProvider des = new DESCryptoServiceProvider();
-            des.Padding = PaddingMode.None;     // padded is already padded
+            des.Padding = PaddingMode.None;     // padded already carries its padding
             ICryptoTransform encryptor = des.CreateEncryptor(desKey, iv);
             byte[] cryptedData = encryptor.TransformFinalBlock(padded, 0, padded.Length);
             cryptedData = der.EncodeItem(0x04, 0x00, cryptedData);
